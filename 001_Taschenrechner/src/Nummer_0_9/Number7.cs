@@ -1,0 +1,14 @@
+namespace Taschenrechner.Nummer_0_9
+{
+    /// <summary>
+    /// Returns the digit 7 as a double, like every digit provider.
+    /// </summary>
+    public class Number7
+    {
+        public double getNumber7()
+        {
+            double sieben = 7;
+            return sieben;
+        }
+    }
+}

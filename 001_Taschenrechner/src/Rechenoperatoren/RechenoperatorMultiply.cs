@@ -1,0 +1,14 @@
+namespace Taschenrechner.Rechenoperatoren
+{
+    /// <summary>
+    /// Returns '*' as a char; Vorzeichen also treats it as an operator.
+    /// </summary>
+    class RechenoperatorMultiply
+    {
+        public char getMultiply()
+        {
+            char multiply = '*';
+            return multiply;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Taschenrechner.Rechenoperatoren
+{
+    /// <summary>
+    /// Returns '/' as a char, unlike Komma, which returns a string.
+    /// </summary>
+    class RechenoperatorenDivide
+    {
+        public char getDivide()
+        {
+            char divide = '/';
+            return divide;
+        }
+    }
+}

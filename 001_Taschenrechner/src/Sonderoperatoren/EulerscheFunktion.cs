@@ -1,0 +1,15 @@
+using System;
+using System.Globalization;
+using System.Windows;
+
+namespace Taschenrechner.Sonderoperatoren {
+    class EulerscheFunktion {
+        public static CultureInfo cultInfo = CultureInfo.InvariantCulture;
+        public double getEulerscheFunkt(string x) {
+            // A decimal point is expected. exp(1) ≈ 2.71828. Inputs above about 709.78 give
+            // positive infinity.
+            double y = Math.Exp(Convert.ToDouble(x, cultInfo));
+            return y;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Globalization;
+using System.Windows;
+
+namespace Taschenrechner.Sonderoperatoren {
+    public class Hochzahl {
+        public static CultureInfo cultInfo = CultureInfo.InvariantCulture;
+        
+        public double getHochzahlen(double x, double y) {
+            // Example: (2, 10) gives 1024. A negative base with a fractional exponent gives NaN.
+            double z = Math.Pow(x, y);
+            return z;
+        }
+    }
+}

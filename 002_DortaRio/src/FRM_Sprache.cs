@@ -583,8 +583,8 @@ namespace DortaRio
             foreach (KeyValuePair<String, Sprache> tmpLand in verfuegbareSprachenListe)
             {
                 Panel Auswahl = new Panel();
-                // The first three tiles fill column 0 at y = 20, 120 and 220. After that the row
-                // resets, and all later tiles use column 1 at x = 210.
+                // Three tiles fill each column at y = 20, 120 and 220; each further three start a
+                // new column 200 pixels to the right, reached by scrolling.
                 Auswahl.Location = new Point(10 + (LandSpalte * 200), 20 + (LandZeile * 100));
                 Auswahl.Size = new Size(180, 80);
                 // Panel, picture and label all carry the country code as Name, so Auswahl_Click
@@ -619,7 +619,7 @@ namespace DortaRio
                 PanelListe.Add(tmpLand.Value.Code, Auswahl);
 
                 LandZeile++;
-                if (LandZeile == 3) { LandZeile = 0; LandSpalte = 1;}
+                if (LandZeile == 3) { LandZeile = 0; LandSpalte++;}
             }
         }
 

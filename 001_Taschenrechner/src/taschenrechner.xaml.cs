@@ -14,7 +14,6 @@ namespace Taschenrechner
     using System.Windows.Documents;
     using System.Windows.Input;
     using System.Windows.Threading;
-    using OBMENO_Bauhelfer;
     using Taschenrechner.Berechnung;
     using Taschenrechner.Nummer_0_9;
     using Taschenrechner.Rechenoperatoren;

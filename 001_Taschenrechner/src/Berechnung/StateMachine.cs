@@ -1,5 +1,4 @@
 using System;
-using Taschenrechner.Events;
 
 //-------------------------------
 // The StateMachine class

@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Forms;
-using OBMENO.Formelsammlung;
-using OBMENO.Werkstoffberechnung;
 using Taschenrechner.TrigonoFunkt;
 using static Taschenrechner.MainWindow;
 using System.Windows.Threading;

@@ -8,11 +8,8 @@ using System.Windows.Threading;
 using System.Xml.Serialization;
 using obmeno.WPF.OBMENO_Button;
 using OBMENOTastatur;
-using ralnenix_ini;
 using Taschenrechner.Klassen_für_Formelsammlung;
 using Taschenrechner.Umrechnung_Klassen;
-using TRerweiterungsmethoden;
-using WPF_Forms.BHSerialize;
 
 namespace Taschenrechner.Umrechnung_Seiten
 {

@@ -65,8 +65,10 @@ namespace DortaRio
                     m_Code = "de-DE";
                 }
                 // This assigns the field, not the property, so nothing is reloaded; SetLanguage
-                // only switches the language of the strings already loaded.
+                // only switches the language of the strings already loaded. The new country keeps
+                // the Bribelia callback.
                 m_aktuellesLand = FRM_Sprache.einLand(m_Code);
+                m_aktuellesLand.BribeliaUmstellen = BribeliaIntern;
 
                 Uebersetzung.SetLanguage(m_aktuellesLand.Bribelia);
             }
@@ -312,7 +314,8 @@ namespace DortaRio
                 m_ParameterVerzeichnis = @"C:\obmeno-pilot-data\";
             }
             LandXML tmpLand = new LandXML();
-            // This writes the country held in m_aktuellesLand, not the tile picked in the dialog.
+            // This writes the country held in m_aktuellesLand; OK makes the picked tile that country
+            // first.
             tmpLand.Code = m_aktuellesLand.Code;
             if (!Directory.Exists(m_ParameterVerzeichnis))
             {
@@ -716,7 +719,10 @@ namespace DortaRio
         /// <param name="e"></param>
         private void BTN_OK_Click(object sender, EventArgs e)
         {
-            // This only sets DialogResult, which closes a form shown with ShowDialog.
+            // The picked tile becomes the current language and is saved for the next start.
+            // DialogResult closes the form, which Program shows with ShowDialog.
+            Code = Ausgewaehlt;
+            SchreibenCode();
             DialogResult = DialogResult.OK;
         }
 

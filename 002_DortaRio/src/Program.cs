@@ -24,7 +24,8 @@ namespace DortaRio
             Application.EnableVisualStyles();
             // This must run before any window is created, or it throws InvalidOperationException.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FRM_Sprache());
+            // ShowDialog, so that OK and Abbruch close the window through DialogResult.
+            new FRM_Sprache().ShowDialog();
         }
 
         // Handle exception thrown on main thread

@@ -9,14 +9,14 @@ namespace obmeno.Util
     public static class Logger
     {
         /// <summary>
-        /// The log lies in the OBMENO-Pilot data folder (a relative folder under Mono).
+        /// The log, obmeno.log, lies in the OBMENO-Pilot data folder (a relative folder under Mono).
         /// </summary>
-        public const string LogDatei = "C:\\obmeno-pilot-data\\obmeno.log";
+        public const string LogVerzeichnis = "C:\\obmeno-pilot-data\\";
 
         public static void writeToLogFile(string Text)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(LogDatei));
-            File.AppendAllText(LogDatei, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + Text + Environment.NewLine);
+            Directory.CreateDirectory(LogVerzeichnis);
+            File.AppendAllText(Path.Combine(LogVerzeichnis, "obmeno.log"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + Text + Environment.NewLine);
         }
     }
 

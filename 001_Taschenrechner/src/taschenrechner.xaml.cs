@@ -184,8 +184,8 @@ namespace Taschenrechner
         {
             //canceling close window if close Button is pushed 
             e.Cancel = true;
-            //safe calculation result if there is one
-            if (Convert.ToString(label_AnzeigeBerech.Content) != "")
+            //safe calculation result if there is one; an error text, which has letters, is no result
+            if (Convert.ToString(label_AnzeigeBerech.Content) != "" && !Regex.IsMatch(Convert.ToString(label_AnzeigeBerech.Content), @"[a-zA-Z]"))
                 Global.HöhenÜbergabe = Convert.ToString(label_AnzeigeBerech.Content);
             // Hiding instead of closing keeps this instance, with its history, stored value and
             // rounding, for the next Show; a closed WPF window cannot be shown again.
@@ -421,14 +421,16 @@ namespace Taschenrechner
                 // most one occurrence per pass, and the loop repeats until no long name is left.
                 // The sin, cos and tan lines must stay ahead of the as, ac and at lines. "asin("
                 // first becomes "as(" and only then "i(". Likewise "acos(" goes to "ac(" and then
-                // "o(", and "atan(" goes to "at(" and then "a(". None of the letters is "e", so
+                // "o(", and "atan(" goes to "at(" and then "a(". The short forms are only taken
+                // with their "(", so an arc function before a plain one waits for its own pass,
+                // e.g. "atan(1)*tan(45)". None of the letters is "e", so
                 // the later replacement of "e" by Euler's number only reaches the constant.
                 input = Regex.Replace(input, @"(.*[^\d\.]|)(sin)(.*[^.\.])$", "$1s$3");
                 input = Regex.Replace(input, @"(.*[^\d\.]|)(cos)(.*[^.\.])$", "$1c$3");
                 input = Regex.Replace(input, @"(.*[^\d\.]|)(tan)(.*[^.\.])$", "$1t$3");
-                input = Regex.Replace(input, @"(.*[^\d\.]|)(as)(.*[^.\.])$", "$1i$3");
-                input = Regex.Replace(input, @"(.*[^\d\.]|)(ac)(.*[^.\.])$", "$1o$3");
-                input = Regex.Replace(input, @"(.*[^\d\.]|)(at)(.*[^.\.])$", "$1a$3");
+                input = Regex.Replace(input, @"(.*[^\d\.]|)(as)(\(.*[^.\.])$", "$1i$3");
+                input = Regex.Replace(input, @"(.*[^\d\.]|)(ac)(\(.*[^.\.])$", "$1o$3");
+                input = Regex.Replace(input, @"(.*[^\d\.]|)(at)(\(.*[^.\.])$", "$1a$3");
                 input = Regex.Replace(input, @"(.*[^\d\.]|)(faku)(.*[^.\.])$", "$1f$3");
                 input = Regex.Replace(input, @"(.*[^\d\.]|)(log)(.*[^.\.])$", "$1l$3");
                 input = Regex.Replace(input, @"(.*[^\d\.]|)(√)(.*[^.\.])$", "$1w$3");
@@ -662,8 +664,8 @@ namespace Taschenrechner
                 btn_gleich.RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
                 // The copy must happen before Cancel_Ok_true, which empties the label. RaiseEvent
                 // runs the "=" handler synchronously, so the label already holds the new result at
-                // this point.
-                if (Convert.ToString(label_AnzeigeBerech.Content) != "")
+                // this point. An error text, which has letters, is not handed back.
+                if (Convert.ToString(label_AnzeigeBerech.Content) != "" && !Regex.IsMatch(Convert.ToString(label_AnzeigeBerech.Content), @"[a-zA-Z]"))
                     Global.HöhenÜbergabe = Convert.ToString(label_AnzeigeBerech.Content);
                 Cancel_Ok_true();
                 Hide();
@@ -1036,9 +1038,10 @@ namespace Taschenrechner
                 if (wechsel)
                 {
                     //deletes a whole function or bracket char by char
+                    // c already holds the first character; each further one is read (and counted)
+                    // once, after the previous one is removed.
                     do
                     {
-                        c = CurrentChar(selectionIndex);
                         bool abbrechen;
                         switch (c)
                         {
@@ -1070,6 +1073,8 @@ namespace Taschenrechner
                         txt_AnzeigeBerechn.Text = txt_AnzeigeBerechn.Text.Substring(0, selectionIndex - 1) + txt_AnzeigeBerechn.Text.Substring(selectionIndex);
                         selectionIndex--;
                         wechsel = selectionIndex != 0;
+                        if (wechsel)
+                            c = CurrentChar(selectionIndex);
                     } while (wechsel);
                     // selectionIndex is now one past the wanted caret position; the caret step
                     // below subtracts one for both branches.
@@ -1254,7 +1259,7 @@ namespace Taschenrechner
 					break;
 
 				case "":
-					sm.HelperToGetTheState(13);
+					sm.HelperToGetTheState(8);
 					break;
 			}
                 txt_AnzeigeBerechn.CaretIndex = caretIndex;
@@ -1717,9 +1722,16 @@ namespace Taschenrechner
 
 
 		Rechenoperatoren.Vorzeichen roVorzeichen = new Rechenoperatoren.Vorzeichen();
+		/// <summary>
+		/// Wraps the number just typed as "(-...)", so the input then ends with ")".
+		/// </summary>
 		private void Btn_vorzeichen_Click(object sender, RoutedEventArgs e)
 		{
-            Fehlerausgabe("Noch nicht Implementiert");
+			if (!sm.IsInDigit())
+				return;
+			txt_AnzeigeBerechn.Text = roVorzeichen.getVorzeichen(txt_AnzeigeBerechn.Text);
+			txt_AnzeigeBerechn.CaretIndex = txt_AnzeigeBerechn.Text.Length;
+			get_the_rigth_state();
 		}
 
 

@@ -93,7 +93,7 @@ namespace Taschenrechner.Berechnung
         public int counterDecimalPoint = 0;
         /// <summary>
         /// Raised by one for every accepted opening bracket, every function, and an exponent typed
-        /// after a digit or a closing bracket. Lowered by one for every accepted closing bracket.
+        /// after a digit, a constant or a closing bracket. Lowered by one for every accepted closing bracket.
         /// '=' is accepted only while it is 0.
         /// </summary>
         public int counterBrackets = 0;
@@ -1115,14 +1115,14 @@ namespace Taschenrechner.Berechnung
                 //-----------
                 case States.Funktion:
                     // After a function the next key must begin its argument: a digit, a constant,
-                    // another function, an opening bracket or a sign. An operator, '=', a point or
-                    // an exponent is rejected.
+                    // another function, an opening bracket or a sign. An operator, '=', a point, an
+                    // exponent or a closing bracket is rejected.
                     if (msg == Events.ClearRead)
                     {
                         stateVar = States.Clear;
                     }
                     else
-                        if (msg == Events.ClosedOperatorRead)
+                        if (msg == Events.ClosedBracketRead)
                         {
                             errorMsg = "Nicht erlaubte Eingabe!";
                             Ausgabe_Taschenrechner_refFuncs.storeErrMsg(errorMsg);
@@ -1354,6 +1354,8 @@ namespace Taschenrechner.Berechnung
                                         else
                                             if (msg == Events.ExponentRead)
                                             {
+                                                // The exponent opens a bracket, as after a digit.
+                                                counterBrackets++;
                                                 stateVar = States.Exponent;
                                             }
                                             else

@@ -261,6 +261,10 @@ namespace Taschenrechner
         // Trapez
         private void btn_Trapez_Click(object sender, RoutedEventArgs e)
         {
+            if (Geometrieform.Geometrieform_Nummer != 16) Rücksetzen();
+
+            Geometrieform.Geometrieform_Nummer = 16;
+            Fenster_Öffnen();
         }
         #endregion
 

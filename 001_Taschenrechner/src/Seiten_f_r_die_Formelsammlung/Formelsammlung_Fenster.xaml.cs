@@ -54,6 +54,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
         Körper_Zylinder KO_ZY = new Körper_Zylinder();
         Kreis_Kreisausschnitt KR_KA = new Kreis_Kreisausschnitt();
         Viereck_Parallelogramm VE_PA = new Viereck_Parallelogramm();
+        Viereck_Trapez VE_TR = new Viereck_Trapez();
 
         Körper_Kegel KÖ_KS = new Körper_Kegel();
         Körper_Pyramidenstumpf KÖ_PYS = new Körper_Pyramidenstumpf();
@@ -388,6 +389,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
                 case 13: DE_SW.Initialize(); break;
                 case 14: DE_ST.Initialize(); break;
                 case 15: KÖ_KS.Initialize(); break;
+                case 16: VE_TR.Initialize(); break;
                 case 17: KÖ_PYS.Initialize(); break;
                 case 18: KÖ_QU.Initialize(); break;
                 case 19: KR_KB.Initialize(); break;
@@ -598,6 +600,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
                         {
                             case 13: DE_SW.Berechnung(Btn_1_pressed, Btn_2_pressed, Btn_3_pressed); break;
                             case 14: DE_ST.Berechnung(Btn_1_pressed, Btn_2_pressed, Btn_3_pressed); break;
+                            case 16: VE_TR.Berechnung(Btn_1_pressed, Btn_2_pressed, Btn_3_pressed); break;
                             case 17: KÖ_PYS.Berechnung(Btn_1_pressed, Btn_2_pressed, Btn_3_pressed); break;
                             case 18: KÖ_QU.Berechnung(Btn_1_pressed, Btn_2_pressed, Btn_3_pressed); break;
                             case 20: VE_PA.Berechnung(Btn_1_pressed, Btn_2_pressed, Btn_3_pressed); break;
@@ -1007,6 +1010,22 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             if (leer) { txt_messagebox.Background = new SolidColorBrush(System.Windows.Media.Colors.White); txt_messagebox.Foreground = new SolidColorBrush(System.Windows.Media.Colors.White); }
         }
         #endregion
+        /// <summary>
+        /// The unit switch converts the shown values; the next calculation reads Geometrieform,
+        /// so it takes them over. A text that is no plain number, such as "1/n", stays out.
+        /// </summary>
+        private void Angezeigte_Werte_übernehmen()
+        {
+            double wert;
+            if (double.TryParse(Convert.ToString(btn_btn1.Content), NumberStyles.Float, cultInfo, out wert)) Geometrieform.Btn1_number = wert;
+            if (double.TryParse(Convert.ToString(btn_btn2.Content), NumberStyles.Float, cultInfo, out wert)) Geometrieform.Btn2_number = wert;
+            if (double.TryParse(Convert.ToString(btn_btn3.Content), NumberStyles.Float, cultInfo, out wert)) Geometrieform.Btn3_number = wert;
+            if (double.TryParse(Convert.ToString(btn_btn4.Content), NumberStyles.Float, cultInfo, out wert)) Geometrieform.Btn4_number = wert;
+            if (double.TryParse(Convert.ToString(btn_btn5.Content), NumberStyles.Float, cultInfo, out wert)) Geometrieform.Btn5_number = wert;
+            if (double.TryParse(Convert.ToString(btn_btn6.Content), NumberStyles.Float, cultInfo, out wert)) Geometrieform.Btn6_number = wert;
+            if (double.TryParse(Convert.ToString(btn_btn7.Content), NumberStyles.Float, cultInfo, out wert)) Geometrieform.Btn7_number = wert;
+        }
+
         private void RdBtn_m_Checked(object sender, RoutedEventArgs e)
         {
             LastMeasure = CurrentMeasure;
@@ -1049,7 +1068,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             if (Convert.ToString(Masszahl_btn7.Content) == "m") btn_btn7.Content = maßUmrechnung.Meter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "m²") btn_btn7.Content = maßUmrechnung.QMeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "m³") btn_btn7.Content = maßUmrechnung.KMeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
-
+            Angezeigte_Werte_übernehmen();
         }
 
         private void RdBtn_dm_Checked(object sender, RoutedEventArgs e)
@@ -1094,7 +1113,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             if (Convert.ToString(Masszahl_btn7.Content) == "dm") btn_btn7.Content = maßUmrechnung.Decimeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "dm²") btn_btn7.Content = maßUmrechnung.QDecimeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "dm³") btn_btn7.Content = maßUmrechnung.KDecimeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
-
+            Angezeigte_Werte_übernehmen();
         }
 
         private void RdBtn_cm_Checked(object sender, RoutedEventArgs e)
@@ -1138,7 +1157,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             if (Convert.ToString(Masszahl_btn7.Content) == "cm") btn_btn7.Content = maßUmrechnung.Zentimeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "cm²") btn_btn7.Content = maßUmrechnung.QZentimeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "cm³") btn_btn7.Content = maßUmrechnung.KZentimeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
-
+            Angezeigte_Werte_übernehmen();
         }
 
         private void RdBtn_mm_Checked(object sender, RoutedEventArgs e)
@@ -1183,7 +1202,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             if (Convert.ToString(Masszahl_btn7.Content) == "mm") btn_btn7.Content = maßUmrechnung.Millimeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "mm²") btn_btn7.Content = maßUmrechnung.QMillimeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "mm³") btn_btn7.Content = maßUmrechnung.KMillimeter(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
-
+            Angezeigte_Werte_übernehmen();
         }
 
         private void RdBtn_km_Checked(object sender, RoutedEventArgs e)
@@ -1228,7 +1247,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             if (Convert.ToString(Masszahl_btn7.Content) == "km") btn_btn7.Content = maßUmrechnung.Kilometer(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "km²") btn_btn7.Content = maßUmrechnung.QKilometer(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
             else if (Convert.ToString(Masszahl_btn7.Content) == "km³") btn_btn7.Content = maßUmrechnung.KKilometer(Convert.ToString(btn_btn7.Content), this.LastMeasure, this.CurrentMeasure);
-
+            Angezeigte_Werte_übernehmen();
         }
 
     }

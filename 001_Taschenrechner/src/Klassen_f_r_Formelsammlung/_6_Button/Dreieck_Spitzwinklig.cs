@@ -343,11 +343,13 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._6_Button
         public void btn1_4_6()
         {
             GlobalAnKlasse();
-            // Math.Asin returns radians, which Math.Tan takes directly, so no conversion here.
+            // Math.Asin returns radians, which Math.Cos takes directly. c splits at the foot of hc
+            // into p = a·cos β and q with b² = hc² + q²; with b + c = U − a (calc = U − a − p) this
+            // gives q = (calc² − hc²) / (2·calc).
             beta = Math.Asin(hc / a);
-            ha = a * Math.Tan(beta);
-            A = ha * a / 2;
-            c = A * 2 / hc;
+            calc = U - a - a * Math.Cos(beta);
+            c = a * Math.Cos(beta) + (calc * calc - hc * hc) / (2 * calc);
+            A = hc * c / 2;
             b = U - a - c;
             Messageangabe();
             ÜbergabeAnGlobal();
@@ -459,7 +461,7 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._6_Button
         /// </summary>
         private void Messageangabe()
         {
-            if (hc > a || hc > c
+            if (hc > a || hc > b
                 || double.IsNaN(a) || double.IsNaN(b) || double.IsNaN(c)
                 || double.IsNaN(hc) || double.IsNaN(A) || double.IsNaN(U))
                 Message = "Uuups, da ist wohl ein Fehler entstanden!!";

@@ -314,9 +314,9 @@ namespace Taschenrechner.Bodenverbesserung
             {
                 if (Convert.ToDouble(btn_natürlicher_Wasserhalt.Content, cultInfo) > Convert.ToDouble(btn_optimaler_Wassergehalt.Content, cultInfo))
                 {
-                    // Stored unrounded, so the shown difference may carry floating-point digits,
-                    // for example 18.3 - 15.1.
-                    btn_reduzierender_Wassergehalt.Content = Convert.ToDouble(btn_natürlicher_Wasserhalt.Content, cultInfo) - Convert.ToDouble(btn_optimaler_Wassergehalt.Content, cultInfo);
+                    // Rounded like the typed values, so 16.6 - 14.6 gives 2 and not
+                    // 2.0000000000000018, which would count one more reduction step.
+                    btn_reduzierender_Wassergehalt.Content = Math.Round(Convert.ToDouble(btn_natürlicher_Wasserhalt.Content, cultInfo) - Convert.ToDouble(btn_optimaler_Wassergehalt.Content, cultInfo), round, MidpointRounding.AwayFromZero);
                     differenz = Convert.ToDouble(btn_reduzierender_Wassergehalt.Content, cultInfo);
                     this.Berechnung();
                 }

@@ -222,6 +222,8 @@ namespace Taschenrechner.Schnellzugriffe
         {
             XmlSerializer ser = new XmlSerializer(typeof(Websites));
 
+            // The folder does not exist before the first save.
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
             // false overwrites an existing file instead of appending.
             TextWriter writer = new StreamWriter(path, false);
             ser.Serialize(writer, WebSites);

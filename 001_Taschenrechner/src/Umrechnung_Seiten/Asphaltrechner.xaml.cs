@@ -55,6 +55,11 @@ namespace Taschenrechner.Umrechnung_Seiten
 
 		List<AsphaltData> Asphaltliste_current = new List<AsphaltData>();
 
+		/// <summary>
+		/// True while the edit panel was opened by Bearbeiten, false for Neu.
+		/// </summary>
+		private bool bearbeiten = false;
+
 		#endregion Deklaration
 
 		public Asphaltrechner()
@@ -420,6 +425,7 @@ namespace Taschenrechner.Umrechnung_Seiten
 		private void btn_Neu_Click(object sender, RoutedEventArgs e)
 		{
 			Big_Window();
+			bearbeiten = false;
 			txt_Name.Text = "Neu";
 			// "Neu" is a placeholder that btn_OK_Click rejects, so the entry has to be renamed
 			// before it can be added.
@@ -429,6 +435,7 @@ namespace Taschenrechner.Umrechnung_Seiten
 		private void btn_Bearbeiten_Click(object sender, RoutedEventArgs e)
 		{
 			Big_Window();
+			bearbeiten = true;
 			txt_Name.Text = Construct_of_Asphaltdata.Name;
 			btn_Bearbeiten_Dichte.Content = Construct_of_Asphaltdata.Dichte;
 		}
@@ -444,17 +451,26 @@ namespace Taschenrechner.Umrechnung_Seiten
 				Dichte = Convert.ToDouble(btn_Bearbeiten_Dichte.Content, cultInfo)
 			};
 
-			// A name already in the list is neither added nor updated.
-			foreach (var item in listAsphaltinfos.List_Asphalt)
+			if (bearbeiten && newAsphalt.Name != "Neu")
 			{
-				if (newAsphalt.Name == item.Name || newAsphalt.Name == "Neu")
-				{
-					newAsphalt = null;
-					break;
-				}
+				// Bearbeiten changes the selected entry, its name included.
+				Construct_of_Asphaltdata.Name = newAsphalt.Name;
+				Construct_of_Asphaltdata.Dichte = newAsphalt.Dichte;
 			}
+			else
+			{
+				// A new name already in the list is not added.
+				foreach (var item in listAsphaltinfos.List_Asphalt)
+				{
+					if (newAsphalt.Name == item.Name || newAsphalt.Name == "Neu")
+					{
+						newAsphalt = null;
+						break;
+					}
+				}
 
-			if (newAsphalt != null) listAsphaltinfos.List_Asphalt.Add(newAsphalt);
+				if (newAsphalt != null) listAsphaltinfos.List_Asphalt.Add(newAsphalt);
+			}
 
 			Combobox_synchronisieren_List_to_Box();
 		}

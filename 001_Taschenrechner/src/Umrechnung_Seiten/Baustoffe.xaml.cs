@@ -192,10 +192,10 @@ namespace Taschenrechner.Umrechnung_Seiten
             ComboBox_1.SelectedIndex = ComboBox_1.Items.Add(New_Item.Name);
 
             txt_Name.Text = Class_List_Item[ComboBox_1.SelectedIndex].Name;
-            btn_Dichte.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte);
+            btn_Dichte.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo);
             index = Class_List_Item[ComboBox_1.SelectedIndex].Index;
 
-            string Neu_Anlegen1 = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte) + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
+            string Neu_Anlegen1 = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo) + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
 
             // AppendAllText adds no line break. The placeholder still lands on its own line
             // because the file was last written with WriteAllLines, which ends every line with
@@ -217,7 +217,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             Buttons_Sperren();           // beim bestimmte Buttons gesperrt bzw. freigegeben
 
             txt_Name.Text = Class_List_Item[ComboBox_1.SelectedIndex].Name;
-            btn_Dichte.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte);
+            btn_Dichte.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo);
             index = Class_List_Item[ComboBox_1.SelectedIndex].Index;
         }
         #endregion
@@ -483,7 +483,7 @@ namespace Taschenrechner.Umrechnung_Seiten
                 if (elements[0] != "")
                 {
                     New_Item.Name = elements[0];
-                    New_Item.Dichte = Convert.ToDouble(elements[1]);
+                    New_Item.Dichte = Convert.ToDouble(elements[1], cultInfo);
                     New_Item.Index = Convert.ToInt32(index);
                     Class_List_Item.Add(New_Item.Clone());
                     // Add returns the new position. Selecting it lets the lines below address the
@@ -493,7 +493,7 @@ namespace Taschenrechner.Umrechnung_Seiten
                     Class_List_Item[ComboBox_1.SelectedIndex].Dichte = Convert.ToDouble(elements[1], cultInfo);
                     Class_List_Item[ComboBox_1.SelectedIndex].Index = Convert.ToInt32(New_Item.Index, cultInfo);
 
-                    string Neu = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte) + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
+                    string Neu = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo) + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
                     // The combobox position is used as the file line number. The two coincide as
                     // long as no line above was skipped.
                     fileContent[ComboBox_1.SelectedIndex] = Neu;
@@ -651,7 +651,7 @@ namespace Taschenrechner.Umrechnung_Seiten
                 // index was taken from the selected entry when the edit panel was filled.
                 Class_List_Item[ComboBox_1.SelectedIndex].Index = index;
 
-                string Neu = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte) + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
+                string Neu = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo) + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
                 fileContent[ComboBox_1.SelectedIndex] = Neu;
                 System.IO.File.WriteAllLines(System.IO.Path.Combine(new string[] { fpath }), fileContent);
                 // The reload renumbers all entries and selects the last one.

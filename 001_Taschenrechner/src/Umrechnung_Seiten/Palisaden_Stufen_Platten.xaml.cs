@@ -169,10 +169,10 @@ namespace Taschenrechner.Umrechnung_Seiten
                 Delete();
 
             // Cancel is set even when a placeholder was just deleted, so the window is never
-            // destroyed.
+            // destroyed. Like btn_Schließen_Click it goes back to the start page and keeps the list.
             e.Cancel = true;
-            ComboBox_Leeren();
-            Umrechnung_Startseite.Umrechnung_Baustoffe_Fenster.Show();
+            MainWindow.Umrechnung_Startseite_Fenster.Show();
+            TextfelderLeeren();
             Hide();
         }
 
@@ -190,8 +190,8 @@ namespace Taschenrechner.Umrechnung_Seiten
 
         private void btn_Schließen_Click(object sender, RoutedEventArgs e)
         {
-            // A placeholder left over from the edit panel is removed before leaving. Unlike
-            // closing the window, this keeps the material list and only clears the value fields.
+            // A placeholder left over from the edit panel is removed before leaving. This keeps
+            // the material list and only clears the value fields.
             if (Name_Palisaden_Stufen_Platten_Fenster.Width >= 500 && Class_List_Item[ComboBox_1.SelectedIndex].Name == "Neu")
                 Delete();
 
@@ -226,10 +226,10 @@ namespace Taschenrechner.Umrechnung_Seiten
             ComboBox_1.SelectedIndex = ComboBox_1.Items.Add(New_Item.Name);
 
             txt_Name.Text = Class_List_Item[ComboBox_1.SelectedIndex].Name;
-            btn_dichte.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte);
+            btn_dichte.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo);
             index = Class_List_Item[ComboBox_1.SelectedIndex].Index;
 
-            string line = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte) + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
+            string line = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo) + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
             System.IO.File.AppendAllText(fpath, line);
             fileContent = System.IO.File.ReadAllLines(fpath);
             TextfelderLeeren();
@@ -241,7 +241,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             Buttons_Sperren();
 
             txt_Name.Text = Class_List_Item[ComboBox_1.SelectedIndex].Name;
-            btn_dichte.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte);
+            btn_dichte.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo);
             index = Class_List_Item[ComboBox_1.SelectedIndex].Index;
         }
 
@@ -461,7 +461,7 @@ namespace Taschenrechner.Umrechnung_Seiten
                     // The shared New_Item is reused for every line and only its clone is stored,
                     // so list entries never share one instance.
                     New_Item.Name = substrings[0];
-                    New_Item.Dichte = Convert.ToDouble(substrings[1]);
+                    New_Item.Dichte = Convert.ToDouble(substrings[1], cultInfo);
                     New_Item.Index = Convert.ToInt32(index);
                     Class_List_Item.Add(New_Item.Clone());
                     // Selecting each new entry does not trigger a calculation while
@@ -473,7 +473,7 @@ namespace Taschenrechner.Umrechnung_Seiten
                     Class_List_Item[ComboBox_1.SelectedIndex].Dichte = Convert.ToDouble(substrings[1], cultInfo);
                     Class_List_Item[ComboBox_1.SelectedIndex].Index = Convert.ToInt32(New_Item.Index, cultInfo);
 
-                    string strLine = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte) + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
+                    string strLine = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo) + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
                     fileContent[ComboBox_1.SelectedIndex] = strLine;
                     index++;
                 }
@@ -679,7 +679,7 @@ namespace Taschenrechner.Umrechnung_Seiten
                 if (Convert.ToString(btn_dichte.Content) != "") Class_List_Item[ComboBox_1.SelectedIndex].Dichte = Convert.ToDouble(btn_dichte.Content, cultInfo);
                 Class_List_Item[ComboBox_1.SelectedIndex].Index = index;
 
-                string line = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte) + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
+                string line = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo) + "*" + Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
                 fileContent[ComboBox_1.SelectedIndex] = line;
                 System.IO.File.WriteAllLines(System.IO.Path.Combine(fpath), fileContent);
                 ComboBox_Befüllen();

@@ -134,10 +134,11 @@ namespace Taschenrechner.Umrechnung_Seiten
             if (Pflaster_Window.Width >= 500 && Class_List_Item[ComboBox_1.SelectedIndex].Name == "Neu")
                 Delete();
             // The close is cancelled and the window hidden instead, because a closed WPF window
-            // cannot be shown again; hiding keeps this instance usable.
+            // cannot be shown again; hiding keeps this instance usable. Like btn_Schließen_Click
+            // it goes back to the start page and keeps the list.
             e.Cancel = true;
-            ComboBox_Leeren();
-            Umrechnung_Startseite.Umrechnung_Baustoffe_Fenster.Show();
+            MainWindow.Umrechnung_Startseite_Fenster.Show();
+            TextfelderLeeren();
             Hide();
         }
         private void ComboBox_1_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -157,7 +158,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             }            
         }
         /// <summary>
-        /// Unlike Fenster_Closing, this keeps the ComboBox filled and only resets the input fields.
+        /// Like Fenster_Closing, this keeps the ComboBox filled and only resets the input fields.
         /// </summary>
         private void btn_Schließen_Click(object sender, RoutedEventArgs e)
         {
@@ -743,7 +744,7 @@ namespace Taschenrechner.Umrechnung_Seiten
                 string[] fileData = line.Split('*');                
                 if (fileData[0] != "")
                 {
-                    if (fileData[0] == txt_Name.Text && fileData[1] == Convert.ToString(btn_Stueck_qm.Content) && fileData[2] == Convert.ToString(btn_anzahl_steine.Content))
+                    if (fileData[0] == txt_Name.Text && fileData[1] == Convert.ToString(btn_Gewicht.Content) && fileData[2] == Convert.ToString(btn_Stueck_qm.Content))
                     {
                         match = true;
                     }
@@ -789,13 +790,13 @@ namespace Taschenrechner.Umrechnung_Seiten
             if (initalize_complete)
             {
                 if (RdBtn_mm.IsChecked == true)
-                    Bedarfsrechnung_Class.Anzahl_steine_pro_qm = Class_List_Item[ComboBox_1.SelectedIndex].Anzahl_p_Flaeche / 1000;
+                    Bedarfsrechnung_Class.Anzahl_steine_pro_qm = Class_List_Item[ComboBox_1.SelectedIndex].Anzahl_p_Flaeche * 1e-6;
                 if (RdBtn_cm.IsChecked == true)
-                    Bedarfsrechnung_Class.Anzahl_steine_pro_qm = Class_List_Item[ComboBox_1.SelectedIndex].Anzahl_p_Flaeche / 100;
+                    Bedarfsrechnung_Class.Anzahl_steine_pro_qm = Class_List_Item[ComboBox_1.SelectedIndex].Anzahl_p_Flaeche * 1e-4;
                 if (RdBtn_m.IsChecked == true)
                     Bedarfsrechnung_Class.Anzahl_steine_pro_qm = Class_List_Item[ComboBox_1.SelectedIndex].Anzahl_p_Flaeche;
                 if (RdBtn_km.IsChecked == true)
-                    Bedarfsrechnung_Class.Anzahl_steine_pro_qm = Class_List_Item[ComboBox_1.SelectedIndex].Anzahl_p_Flaeche * 1000;
+                    Bedarfsrechnung_Class.Anzahl_steine_pro_qm = Class_List_Item[ComboBox_1.SelectedIndex].Anzahl_p_Flaeche * 1e6;
             }
         }
         /// <summary>
@@ -810,6 +811,18 @@ namespace Taschenrechner.Umrechnung_Seiten
                 if (RdBtn_t.IsChecked == true)
                     Bedarfsrechnung_Class.Gewicht_pro_stein = Convert.ToDouble(Class_List_Item[ComboBox_1.SelectedIndex].Gewicht_p_Stein / 1000, cultInfo);
             }
+        }
+        /// <summary>
+        /// A unit switch converts the shown values; the calculation reads the fields, so they take
+        /// the converted values over.
+        /// </summary>
+        private void Felder_aus_Anzeige()
+        {
+            double wert;
+            if (double.TryParse(Convert.ToString(btn_länge.Content, cultInfo), NumberStyles.Float, cultInfo, out wert)) länge = wert;
+            if (double.TryParse(Convert.ToString(btn_breite.Content, cultInfo), NumberStyles.Float, cultInfo, out wert)) breite = wert;
+            if (double.TryParse(Convert.ToString(btn_flaeche.Content, cultInfo), NumberStyles.Float, cultInfo, out wert)) fläche = wert;
+            if (double.TryParse(Convert.ToString(btn_Gewicht_Ausgabe.Content, cultInfo), NumberStyles.Float, cultInfo, out wert)) gewicht = wert;
         }
         #region Radiobuttons für Maßeinheit
 
@@ -839,6 +852,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             if ((Convert.ToString(Masszahl_Fläche.Content)) == "mm") btn_flaeche.Content = maßUmrechnung.Millimeter(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
             else if ((Convert.ToString(Masszahl_Fläche.Content)) == "mm²") btn_flaeche.Content = maßUmrechnung.QMillimeter(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
             else if ((Convert.ToString(Masszahl_Fläche.Content)) == "mm³") btn_flaeche.Content = maßUmrechnung.KMillimeter(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
+            Felder_aus_Anzeige();
         }
         private void RdBtn_cm_Checked(object sender, RoutedEventArgs e)
         {
@@ -859,6 +873,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             if ((Convert.ToString(Masszahl_Fläche.Content)) == "cm") btn_flaeche.Content = maßUmrechnung.Zentimeter(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
             else if ((Convert.ToString(Masszahl_Fläche.Content)) == "cm²") btn_flaeche.Content = maßUmrechnung.QZentimeter(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
             else if ((Convert.ToString(Masszahl_Fläche.Content)) == "cm³") btn_flaeche.Content = maßUmrechnung.KZentimeter(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
+            Felder_aus_Anzeige();
         }
         private void RdBtn_m_Checked(object sender, RoutedEventArgs e)
         {
@@ -879,6 +894,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             if ((Convert.ToString(Masszahl_Fläche.Content)) == "m") btn_flaeche.Content = maßUmrechnung.Meter(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
             else if ((Convert.ToString(Masszahl_Fläche.Content)) == "m²") btn_flaeche.Content = maßUmrechnung.QMeter(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
             else if ((Convert.ToString(Masszahl_Fläche.Content)) == "m³") btn_flaeche.Content = maßUmrechnung.KMeter(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
+            Felder_aus_Anzeige();
         }
         private void RdBtn_km_Checked(object sender, RoutedEventArgs e)
         {
@@ -899,6 +915,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             if ((Convert.ToString(Masszahl_Fläche.Content)) == "km") btn_flaeche.Content = maßUmrechnung.Kilometer(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
             else if ((Convert.ToString(Masszahl_Fläche.Content)) == "km²") btn_flaeche.Content = maßUmrechnung.QKilometer(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
             else if ((Convert.ToString(Masszahl_Fläche.Content)) == "km³") btn_flaeche.Content = maßUmrechnung.KKilometer(Convert.ToString(btn_flaeche.Content, cultInfo), lastMeasure, currentMeasure);
+            Felder_aus_Anzeige();
         }
         #endregion
 
@@ -915,6 +932,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             currentWeigth = "kg";
             Masszahl_Gewicht.Content = "kg";
             if (Convert.ToString(btn_Gewicht_Ausgabe.Content) != "") btn_Gewicht_Ausgabe.Content = maßUmrechnung.Kilogramm(Convert.ToString(btn_Gewicht_Ausgabe.Content, cultInfo), lastWeigth, currentWeigth);
+            Felder_aus_Anzeige();
         }
         private void RdBtn_t_Checked(object sender, RoutedEventArgs e)
         {
@@ -924,6 +942,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             currentWeigth = "t";
             Masszahl_Gewicht.Content = "t";
             if (Convert.ToString(btn_Gewicht_Ausgabe.Content) != "") btn_Gewicht_Ausgabe.Content = maßUmrechnung.Tonne(Convert.ToString(btn_Gewicht_Ausgabe.Content, cultInfo), lastWeigth, currentWeigth);
+            Felder_aus_Anzeige();
         }
         #endregion
 

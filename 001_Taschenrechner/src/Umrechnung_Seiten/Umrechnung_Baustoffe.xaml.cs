@@ -11,9 +11,9 @@ namespace Taschenrechner.Umrechnung_Seiten {
     public partial class Umrechnung_Baustoffe : Window {
         /// <summary>
         /// This instance is replaced every time a material window opens. It only holds the most
-        /// recent one.
+        /// recent one, and none until the first category is clicked.
         /// </summary>
-        private Baustoffe Neues_Fenster = new Baustoffe();
+        private Baustoffe Neues_Fenster = null;
 
         String MessageboxMessage;
         /// <summary>
@@ -124,7 +124,7 @@ namespace Taschenrechner.Umrechnung_Seiten {
         /// previous window that is still visible is hidden first, so only one shows.
         /// </summary>
         private void Neues_Fenster_Öffnen() {
-            if (!Neues_Fenster.IsVisible) {
+            if (Neues_Fenster == null || !Neues_Fenster.IsVisible) {
                 Neues_Fenster = new Baustoffe();
                 Neues_Fenster.Show();
                 this.Hide();

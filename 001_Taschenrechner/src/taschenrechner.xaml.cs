@@ -207,21 +207,21 @@ namespace Taschenrechner
             System.Windows.Forms.TextBox test = new System.Windows.Forms.TextBox();
             test.Visible = false;
             // The keypad writes into this hidden Windows Forms TextBox, whose Text is read back
-            // after the call. An empty Text leaves the rounding as it is.
+            // after the call. An empty Text leaves the rounding as it is. Global.HöhenÜbergabe is
+            // left alone: it holds only what was calculated.
             TastaturNum.Eingabe(test, true, false, false);
-            Global.HöhenÜbergabe = test.Text;
             if(test.Text != string.Empty)
             {
             // The accepted range is 0 up to but not including 15. Math.Round(double, int,
             // MidpointRounding) in the "=" step allows at most 15 digits.
-            if (Convert.ToDouble(Global.HöhenÜbergabe, cultInfo) >= 15 || Convert.ToDouble(Global.HöhenÜbergabe, cultInfo) < 0)
+            if (Convert.ToDouble(test.Text, cultInfo) >= 15 || Convert.ToDouble(test.Text, cultInfo) < 0)
                 Fehlerausgabe("So groß kann ich nicht runden!");
             else
             {
                 // The typed value goes to the nearest whole number, with halves going to even: 2.5
                 // gives 2, 3.5 gives 4, and 14.7 gives 15, which is still inside Math.Round's
                 // range.
-                round = Convert.ToInt32(Math.Abs(Math.Round(Convert.ToDouble(Global.HöhenÜbergabe,cultInfo), 0, MidpointRounding.ToEven)),cultInfo);
+                round = Convert.ToInt32(Math.Abs(Math.Round(Convert.ToDouble(test.Text,cultInfo), 0, MidpointRounding.ToEven)),cultInfo);
                 btn_round.Content = Convert.ToString(round);
             }
             }
@@ -241,11 +241,15 @@ namespace Taschenrechner
         /// <param name="e"></param>
         private void wind_Calculator_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            // An opening hands back only what is calculated in it; once hidden, the window is no
+            // longer the main window's, so the next opening from a field shows OK.
+            if (wind_Calculator.IsVisible)
+                Global.HöhenÜbergabe = "";
+            else
+                TRVomMainWindow.TROpenMW = false;
             //when opened from another window "Ok" is hidden
             if (TRVomMainWindow.TROpenMW)
             {
-                // This handler runs on Show and on Hide alike, so the OK button follows
-                // TRVomMainWindow.TROpenMW as it stands at that moment.
                 btn_OK.Visibility = System.Windows.Visibility.Hidden;
             }
             //when opened normally "Ok" set to visible and Topmost
@@ -412,9 +416,12 @@ namespace Taschenrechner
             txt_AnzeigeBerechn.Text = input;
 
             //coonvertes functions content to according char 
-            //repeats until all functions have been erased
+            //repeats until all functions have been erased, or until a pass changes nothing, e.g.
+            //"sin(30." or a typed "2*sin"; the checks below then refuse the text
+            string vorher;
             do
             {
+                vorher = input;
                 
                 // Each line turns one function name into a single letter, e.g. "2*sin(30)" becomes
                 // "2*s(30)". A match always runs to the end of the string, so one line rewrites at
@@ -436,7 +443,7 @@ namespace Taschenrechner
                 input = Regex.Replace(input, @"(.*[^\d\.]|)(√)(.*[^.\.])$", "$1w$3");
                 input = Regex.Replace(input, @"(.*[^\d\.]|)(ln)(.*[^.\.])$", "$1n$3");
 
-            } while (Regex.IsMatch(input, @"(sin)|(cos)|(tan)|(faku)|(log)|(√)|(ln)"));
+            } while (input != vorher && Regex.IsMatch(input, @"(sin)|(cos)|(tan)|(faku)|(log)|(√)|(ln)"));
 
             //percent is devided by 100 if used as general percentage sign
             input = Regex.Replace(input,@"(%)","/100");
@@ -708,18 +715,10 @@ namespace Taschenrechner
             
         }
         /// <summary>
-        /// Deletes everything from Inputbox and statemachine if "Ok" has been pushed erases it
+        /// Deletes everything from Inputbox and statemachine; the window-open state stays as it is
         /// </summary>
         private void Cancel_Ok_true()
         {
-            //delete window-open state
-           
-            TRVomMainWindow.TROpenMW = false;
-            // With these flags cleared, the next Show treats the window as opened normally, with
-            // the OK button visible.
-            TRoffen.ÜberprüfungZustand = false;
-
-
             bool ZustandÜberprüft = ProcessInput(StateMachine.Events.ClearRead);
 
             sm = new StateMachine();
@@ -1114,7 +1113,8 @@ namespace Taschenrechner
 
             // This reads the character left of selectionIndex, which must be at least 1. It is
             // called before that character is removed, so it moves the counters of sm back: "("
-            // lowers the bracket count, ")" raises it, and "." lowers the decimal-point count.
+            // lowers the bracket count, ")" raises it, and "." sets the decimal-point count back
+            // to 0 (a digit after the point has already done so).
             txt_AnzeigeBerechn.Select(selectionIndex - 1, 1);
             char[] KleinBuchstabe = txt_AnzeigeBerechn.SelectedText.ToCharArray();
             char buchstabe = KleinBuchstabe[0];
@@ -1124,7 +1124,7 @@ namespace Taschenrechner
             if (KleinBuchstabe[0] == ')')
                 sm.counterBrackets++;
             if (buchstabe == '.')
-                sm.counterDecimalPoint--;
+                sm.counterDecimalPoint = 0;
             
             
 

@@ -1,4 +1,5 @@
 using Taschenrechner.Berechnung;
+using Taschenrechner.Rechenoperatoren;
 using Xunit;
 using E = Taschenrechner.Berechnung.StateMachine.Events;
 
@@ -21,6 +22,15 @@ namespace Bauhelfer.Tests
             StateMachine sm = new StateMachine();
             sm.Initialize();
             return sm;
+        }
+
+        [Fact]
+        public void VorzeichenUmschliesstDieLetzteZahl()
+        {
+            Vorzeichen roVorzeichen = new Vorzeichen();
+            Assert.Equal("(-42)", roVorzeichen.getVorzeichen("42"));
+            Assert.Equal("3+(-4)", roVorzeichen.getVorzeichen("3+4"));
+            Assert.Equal("(-2.5)", roVorzeichen.getVorzeichen("2.5"));
         }
 
         [Fact]

@@ -10,10 +10,11 @@ namespace Taschenrechner.Rechenoperatoren
         /// </summary>
         public string getVorzeichen(string übergabeString)
         {
-            Char[] rechenzeichen = { '+', '-', '*', '/', '(', ')', '.', ',' };
+            // A decimal point belongs to the number, so "2.5" becomes "(-2.5)".
+            Char[] rechenzeichen = { '+', '-', '*', '/', '(', ')' };
             int index = 0;
 
-            for (int i = 0; i <= 7; i++)
+            for (int i = 0; i < rechenzeichen.Length; i++)
             {
                 index = übergabeString.IndexOf(rechenzeichen[i]);
                 if (index != -1) {break;} 
@@ -21,8 +22,6 @@ namespace Taschenrechner.Rechenoperatoren
 
             if(index != -1)
             {
-                // With '.' as the only symbol, as in "2.5", nothing matches and the text returns
-                // unchanged.
                 übergabeString = Regex.Replace(übergabeString, @"(.*[^\d\.])(.*)$", @"$1(-$2)"); 
             }
             else

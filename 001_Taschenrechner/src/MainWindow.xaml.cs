@@ -18,6 +18,11 @@ namespace Taschenrechner
         public static EingabefeldZahlen Eingabefeldzahlen_Fenster;
         private Bodenverbesserung.Bodenverbesserung Bodenverbesserung_Fenster;
         private Schnellzugriffe.Schnellzugriffe Schnellzugriffe_Fenster;
+        /// <summary>
+        /// Set when this window closes and the program ends: the windows it owns are closed with
+        /// it, so the others' Closing handlers must not show them again.
+        /// </summary>
+        public static bool Programmende;
 
         public MainWindow()
         {
@@ -41,6 +46,11 @@ namespace Taschenrechner
         /// Standalone mode: the calculator hides its OK button and the other windows hide it
         /// before they open it as a dialog.
         /// </summary>
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            Programmende = true;
+        }
+
         private void btn_Taschenrechner_Click(object sender, RoutedEventArgs e)
         {
             TRVomMainWindow.TROpenMW = true;

@@ -1,6 +1,7 @@
 // Stand-in for the outside library OBMENOTastatur: plain Windows Forms on-screen keyboards, a
 // numeric keypad and a text entry, as their callers in the Bauhelfer use them.
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace OBMENOTastatur
@@ -8,7 +9,8 @@ namespace OBMENOTastatur
     public static class TastaturNum
     {
         /// <summary>
-        /// Shows a modal keypad and writes the typed number into Ziel.Text; "" when cancelled.
+        /// Shows a modal keypad and writes the typed number into Ziel.Text; "" when cancelled, or
+        /// when OK is pressed on text that is no number (invariant culture), such as "." or "-".
         /// The keys are the digits, the decimal point when mitKomma, the sign when mitVorzeichen;
         /// verdeckt hides the typed digits.
         /// </summary>
@@ -31,7 +33,8 @@ namespace OBMENOTastatur
                     else { string Ziffer = Tasten[i]; Taste.Click += (s, e) => Anzeige.Text += Ziffer; }
                     Tastatur.Controls.Add(Taste);
                 }
-                Ziel.Text = Tastatur.ShowDialog() == DialogResult.OK ? Anzeige.Text : "";
+                double Zahl;
+                Ziel.Text = Tastatur.ShowDialog() == DialogResult.OK && double.TryParse(Anzeige.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Zahl) ? Anzeige.Text : "";
             }
         }
     }

@@ -629,6 +629,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            if (MainWindow.Programmende) return;
             // Setze e.Cancel auf true
             e.Cancel = true;
             MainWindow.Formelsammlung_Hauptfenster.Show();

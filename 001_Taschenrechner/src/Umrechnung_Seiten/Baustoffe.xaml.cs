@@ -126,6 +126,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             // placeholder from btn_Neu_Click and is removed.
             if (Name_Baustoffe_Fenster.Width >= 500 && Class_List_Item[ComboBox_1.SelectedIndex].Name == "Neu")
                 Delete();
+            if (MainWindow.Programmende) return;
 
             // Closing is cancelled. The window is hidden and kept for reuse, and the start window
             // is shown again. ComboBox_Leeren empties both the list and the combobox.

@@ -167,6 +167,7 @@ namespace Taschenrechner.Umrechnung_Seiten
         {
             if (Name_Palisaden_Stufen_Platten_Fenster.Width >= 500 && Class_List_Item[ComboBox_1.SelectedIndex].Name == "Neu")
                 Delete();
+            if (MainWindow.Programmende) return;
 
             // Cancel is set even when a placeholder was just deleted, so the window is never
             // destroyed. Like btn_Schließen_Click it goes back to the start page and keeps the list.

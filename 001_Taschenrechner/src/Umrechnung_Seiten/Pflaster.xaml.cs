@@ -133,6 +133,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             // 773, so this only holds while the edit panel is open.
             if (Pflaster_Window.Width >= 500 && Class_List_Item[ComboBox_1.SelectedIndex].Name == "Neu")
                 Delete();
+            if (MainWindow.Programmende) return;
             // The close is cancelled and the window hidden instead, because a closed WPF window
             // cannot be shown again; hiding keeps this instance usable. Like btn_Schließen_Click
             // it goes back to the start page and keeps the list.

@@ -43,6 +43,7 @@ namespace Taschenrechner.Umrechnung_Seiten {
         }
 
         private void Window_Closing(object sender, CancelEventArgs e) {
+            if (MainWindow.Programmende) return;
             // The close is cancelled and the window hidden. The start page holds this window in a
             // static field and shows it again, and WPF cannot show a window once it is closed.
             e.Cancel = true;

@@ -156,9 +156,11 @@ namespace DortaRio
             // Programmparameter
             InitializeComponent();
             m_ParameterVerzeichnis = @"C:\obmeno-pilot-data\";
-            // LesenCode already sets Code and the language. This line replaces the country with a
-            // fresh object, and the callback below is attached to that object.
-            m_aktuellesLand = einLand(LesenCode(m_ParameterVerzeichnis));
+            // LesenCode already sets Code and the language; Code falls back to de-DE for an
+            // inactive country. The country is made afresh from that code, and the callback below
+            // is attached to that object.
+            LesenCode(m_ParameterVerzeichnis);
+            m_aktuellesLand = einLand(m_Code);
             // Developer mode is on when the lowercased Windows user name contains one of three
             // fixed names. Setting Entwicklung overrides it later.
             m_Entwicklung = (Environment.UserName.ToLower().Contains("devuser1")

@@ -53,7 +53,7 @@ namespace DortaRio
             while (ex1 != null)
             {
                 InnerMessages += "\n" + ex1.Message;
-                InnerTargetSites += "\n" + ex1.TargetSite.ToString();
+                InnerTargetSites += "\n" + ex1.TargetSite;
                 InnerExceptionStack += "\n" + ex1.StackTrace;
                 ex1 = ex1.InnerException;
             }

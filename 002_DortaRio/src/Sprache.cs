@@ -80,8 +80,14 @@ namespace DortaRio
                       IntPtr.Zero,
                       Int32Rect.Empty,
                       BitmapSizeOptions.FromEmptyOptions());
+            // The bitmap source holds its own copy, so the GDI handle and the copy are freed here.
+            DeleteObject(bmpPt);
+            bitmap.Dispose();
 
             return bitmapSource;
         }        
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
     }
 }

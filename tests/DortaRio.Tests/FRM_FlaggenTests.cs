@@ -1,6 +1,8 @@
+using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,6 +68,16 @@ namespace DortaRio.Tests
             string protokoll = File.ReadAllText(Path.Combine(@"C:\obmeno-pilot-data\", "obmeno.log"));
             Assert.Contains("Exception caught: There is an error in XML document", protokoll);
             Assert.Contains("Target Sites:", protokoll);
+        }
+
+        [Fact]
+        public void NieGeworfeneInnereAusnahmeLandetImProtokoll()
+        {
+            Exception aussen = null;
+            try { throw new InvalidOperationException("aussen", new Exception("innen")); }
+            catch (Exception ex) { aussen = ex; }
+            typeof(FRM_Sprache).Assembly.GetType("DortaRio.Program").GetMethod("LogExceptionDetails", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { aussen });
+            Assert.Contains("Exception caught: aussen\ninnen", File.ReadAllText(Path.Combine(@"C:\obmeno-pilot-data\", "obmeno.log")));
         }
     }
 }

@@ -129,15 +129,19 @@ namespace DortaRio.Tests
             }
         }
 
-        [Fact]
-        public void UnbekannterCodeInLandXmlWirdAlsDeDEGeschrieben()
+        [Theory]
+        [InlineData("xx-XX", "de-DE")]
+        [InlineData("it-IT", "it-IT")]
+        public void UnbekannterOderInaktiverCodeInLandXmlGibtDeDE(string Code, string InDatei)
         {
-            SchreibeLand("xx-XX");
+            SchreibeLand(Code);
             using (FRM_Sprache dialog = new FRM_Sprache())
             {
                 Assert.Equal("de-DE", dialog.Code);
+                Assert.Equal("de-DE", dialog.aktuellesLand.Code);
+                Assert.Equal(eGtcLanguage.cSpracheDeutsch, dialog.aktuellesLand.Bribelia);
             }
-            Assert.Contains("de-DE", File.ReadAllText(LandXml()));
+            Assert.Contains(InDatei, File.ReadAllText(LandXml()));
         }
 
         [Fact]

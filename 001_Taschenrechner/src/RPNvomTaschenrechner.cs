@@ -36,8 +36,8 @@ namespace Taschenrechner
 
         /// <summary>
         /// Set as a side effect of FestlegenDerPriorität for "/" and every function letter, and
-        /// never cleared in this class. Once set, parseRPN skips its two-number check for the rest
-        /// of this instance's life.
+        /// never cleared in this class. parseRPN no longer reads it: a function letter needs one
+        /// number there, every other operator but "-" two.
         /// </summary>
         private bool activatedTriFunc = false;
 
@@ -224,8 +224,9 @@ namespace Taschenrechner
             foreach (String entry in eingabe)
             {
                 // A lone "-" passes isNumber because the digit set contains "-", so it is excluded
-                // here to reach the operator branch instead of going to double.Parse.
-                if (!entry.Equals("-") && this.isNumber(entry))
+                // here to reach the operator branch instead of going to double.Parse. So is an
+                // entry without a digit, such as "" from two spaces or "--".
+                if (!entry.Equals("-") && this.isNumber(entry) && entry.IndexOfAny("0123456789".ToCharArray()) != -1)
                 {
                     double num = double.Parse(entry, Window1.cultInfo);
                     stack.Push(num);
@@ -234,7 +235,7 @@ namespace Taschenrechner
                 else if (this.isOperand(entry, allowParenthesis))
                 {
                     //++ überprüfen ob genug Zahlen auf dem Stack liegen ++
-                    if (stack.Count() < 2 && !entry.Equals("-") && !this.activatedTriFunc)
+                    if (stack.Count() < 2 && !entry.Equals("-") && !(stack.Count() == 1 && "sctioafwln".IndexOf(entry) != -1))
                     {
                         throw new TwoException("Man benötigt mindestens 2 Zahlen, wenn ein Operator verbaut ist");
                     }
@@ -488,6 +489,8 @@ namespace Taschenrechner
                         throw new Exception();
                     }
                 }//is Number Ende
+                else
+                    throw new NoDigit_Operator("Ist ungültig, nur Nummern oder Rechenoperatoren verwenden");
             }//for-Schleife Ende
 
 

@@ -137,6 +137,7 @@ namespace Taschenrechner
         {
             //FalscheEingabe label is hidden max print-out-time ist 2.5 sec
                 FalscheEingabe.Visibility = System.Windows.Visibility.Hidden;
+                timer2sec.Stop();
             
         }
 
@@ -284,8 +285,15 @@ namespace Taschenrechner
                 // closed.
                 if (input != string.Empty && sm.counterBrackets == 0)
                 {
+                    // A refused or failed calculation leaves no result in the label, and its
+                    // input stays in the box, unsaved.
+                    label_AnzeigeBerech.Content = string.Empty;
                     //second check by Statemachine to catch errors did not cauhght until now
                     ZustandÜberprüft_sm_after = ProcessInput_after(StateMachine.Events.EqualToRead);
+                    // A refused "=" (e.g. an input ending on an operator) is neither calculated
+                    // nor saved; ProcessInput_after has shown why.
+                    if (!ZustandÜberprüft_sm_after)
+                        return;
                     //reads the trigo func state
                     if (radiobtn_DEG.IsChecked == true)
                         trigonoFunc.trigonoFuncÜbergabe = 1;
@@ -312,7 +320,8 @@ namespace Taschenrechner
                         // and has to stay ahead of it, otherwise the compiler rejects the later
                         // clause.
                         label_AnzeigeBerech.Content = Convert.ToString(Math.Round(Convert.ToDouble(Calculation(input),cultInfo), Convert.ToInt32(round,cultInfo), MidpointRounding.AwayFromZero),cultInfo);
-
+                        //save calcution
+                        Speicherung();
                     }
                     //catch and plot different errors 
                     catch (OverflowException)
@@ -344,8 +353,6 @@ namespace Taschenrechner
                     {
                         Fehlerausgabe("Irgendetwas passt nicht...!");
                     }
-                    //save calcution
-                    Speicherung();
                 }
                 // delegate errror if number of brackets do not match
                 else if (input != string.Empty && sm.counterBrackets != 0)
@@ -366,7 +373,7 @@ namespace Taschenrechner
             //a minus at the start or after an open bracket becomes "0 -"
             input = Regex.Replace(input, @"(^|\()-", @"$1 0 -");
             //replaces pi by its value
-            input = input.Replace("π", Convert.ToString(Math.Round(Math.PI,5),cultInfo));
+            input = input.Replace("π", Convert.ToString(Math.PI,cultInfo));
 
             //replaces e by the value of the euler number
             input = input.Replace("e", Convert.ToString(Math.E,cultInfo));
@@ -375,7 +382,7 @@ namespace Taschenrechner
             input = Regex.Replace(input,@"(%)","*0.01");
             //converts current string to an string in postfix according to the "reverce polish notation" calling the rpn class
             List<string> result;
-            // At this point π stands as 3.14159 (rounded to five places) and "e" as Euler's
+            // At this point π stands as 3.14159265358979 and "e" as Euler's
             // number. A leading minus, or one right after "(", has become "0 -", e.g. "(-2)" is
             // now "( 0 -2)", so these signs reach infixToPostfix as a subtraction from 0.
             string expression = input;
@@ -588,6 +595,7 @@ namespace Taschenrechner
                 // After 2.5 s, Timer1sec_start hides the message label again.
                 timer2sec.Interval = TimeSpan.FromSeconds(2.5);
 
+                timer2sec.Tick -= Timer1sec_start;
                 timer2sec.Tick += new EventHandler(Timer1sec_start);
 
                 timer2sec.Start();
@@ -1037,8 +1045,10 @@ namespace Taschenrechner
                 if (wechsel)
                 {
                     //deletes a whole function or bracket char by char
-                    // c already holds the first character; each further one is read (and counted)
-                    // once, after the previous one is removed.
+                    // c already holds the first character; each further one is only looked at, and
+                    // counted by CurrentChar just before it is removed. A "(" that is not the first
+                    // character ends the deletion, so a bracket or function in front stays.
+                    bool erstesZeichen = true;
                     do
                     {
                         bool abbrechen;
@@ -1059,8 +1069,10 @@ namespace Taschenrechner
                             case '√':
                             case 'f':
                             case 'k':
-                            case '(':
                                 abbrechen = selectionIndex == 0;
+                                break;
+                            case '(':
+                                abbrechen = selectionIndex == 0 || !erstesZeichen;
                                 break;
                             default:
                                 abbrechen = true;
@@ -1068,12 +1080,15 @@ namespace Taschenrechner
                         }
                         if (abbrechen)
                             break;
+                        if (!erstesZeichen)
+                            CurrentChar(selectionIndex);
+                        erstesZeichen = false;
 
                         txt_AnzeigeBerechn.Text = txt_AnzeigeBerechn.Text.Substring(0, selectionIndex - 1) + txt_AnzeigeBerechn.Text.Substring(selectionIndex);
                         selectionIndex--;
                         wechsel = selectionIndex != 0;
                         if (wechsel)
-                            c = CurrentChar(selectionIndex);
+                            c = txt_AnzeigeBerechn.Text[selectionIndex - 1];
                     } while (wechsel);
                     // selectionIndex is now one past the wanted caret position; the caret step
                     // below subtracts one for both branches.
@@ -1114,7 +1129,7 @@ namespace Taschenrechner
             // This reads the character left of selectionIndex, which must be at least 1. It is
             // called before that character is removed, so it moves the counters of sm back: "("
             // lowers the bracket count, ")" raises it, and "." sets the decimal-point count back
-            // to 0 (a digit after the point has already done so).
+            // to 0.
             txt_AnzeigeBerechn.Select(selectionIndex - 1, 1);
             char[] KleinBuchstabe = txt_AnzeigeBerechn.SelectedText.ToCharArray();
             char buchstabe = KleinBuchstabe[0];
@@ -1917,7 +1932,10 @@ namespace Taschenrechner
 		{
 			// Every input method sends its event to sm first and changes the text only if sm
 			// accepts it, so the text and the state do not drift apart. On a rejection,
-			// ProcessInput has already shown the message.
+			// ProcessInput has already shown the message. As with "(", a function right after
+			// ")", a digit or a constant is joined with "*".
+			if ((sm.IsInClosedBracket() || sm.IsInDigit() || sm.IsInConstant()) && txt_AnzeigeBerechn.CaretIndex != 0)
+				input = "*" + input;
 			Boolean ZustandÜberprüft = ProcessInput(StateMachine.Events.FunktionRead);
 
 			if (ZustandÜberprüft == false)

@@ -49,6 +49,18 @@ namespace Bauhelfer.Tests
             Assert.Equal(new[] { 0, -1, 0, -1 }, Tasten(sm, E.DigitRead, E.ConstantRead, E.DecimalPointRead, E.DecimalPointRead));
             Assert.Equal(new[] { 0, -1, -1 }, Tasten(Neu(), E.ConstantRead, E.DigitRead, E.ConstantRead));
             Assert.Equal(new[] { 0, -1, -1 }, Tasten(Neu(), E.FunktionRead, E.OperatorRead, E.EqualToRead));
+            Assert.Equal(new[] { 0, 0, 0, -1 }, Tasten(sm = Neu(), E.DigitRead, E.DecimalPointRead, E.DigitRead, E.DecimalPointRead));
+            Assert.Equal(new[] { 0, 0, 0, 0 }, Tasten(sm, E.OperatorRead, E.DigitRead, E.DecimalPointRead, E.DigitRead));
+        }
+
+        [Fact]
+        public void SchliessendeKlammerOhneOffeneWirdAbgelehnt()
+        {
+            StateMachine sm = Neu();
+            Assert.Equal(new[] { 0, -1, 0 }, Tasten(sm, E.DigitRead, E.ClosedBracketRead, E.EqualToRead));
+            sm = Neu();
+            Assert.Equal(new[] { 0, -1, 0 }, Tasten(sm, E.ConstantRead, E.ClosedBracketRead, E.EqualToRead));
+            Assert.Equal(0, sm.counterBrackets);
         }
 
         [Fact]

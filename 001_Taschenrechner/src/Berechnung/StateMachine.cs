@@ -88,7 +88,7 @@ namespace Taschenrechner.Berechnung
 
         /// <summary>
         /// Only 0 or 1: raised when a point is accepted after a digit, and zeroed by Initialize and
-        /// when a digit or Clear follows the point.
+        /// when the number ends (any state other than Digit and DecimalPoint).
         /// </summary>
         public int counterDecimalPoint = 0;
         /// <summary>
@@ -452,8 +452,19 @@ namespace Taschenrechner.Berechnung
                     else
                         if (msg == Events.ClosedBracketRead)
                         {
+                            // As after a closing bracket: only while a bracket is still open.
+                            if (counterBrackets != 0)
+                            {
                                 counterBrackets--;
                                 stateVar = States.ClosedBracket;
+                            }
+                            else
+                            {
+                                errorMsg = "Genug geschlossene Klammern!";
+                                Ausgabe_Taschenrechner_refFuncs.storeErrMsg(errorMsg);
+
+                                bResult = -1;
+                            }
                         }
                         else
                             if (msg == Events.ConstantRead)
@@ -472,7 +483,7 @@ namespace Taschenrechner.Berechnung
                                 {
                                     // A point is accepted from Digit only while
                                     // counterDecimalPoint is 0. It becomes 1 here and is set back
-                                    // to 0 when the next digit or a Clear follows the point.
+                                    // to 0 when the number ends.
                                     if (counterDecimalPoint == 0)
                                     {
                                         counterDecimalPoint++;
@@ -762,7 +773,7 @@ namespace Taschenrechner.Berechnung
                     if (msg == Events.ClearRead)
                     {
                         // Clear from this state also zeroes counterDecimalPoint. Clear from any
-                        // other state leaves both counters as they are.
+                        // other state leaves counterBrackets as it is.
                         counterDecimalPoint = 0;
                         stateVar = States.Clear;
                     }
@@ -796,7 +807,6 @@ namespace Taschenrechner.Berechnung
                                 else
                                     if (msg == Events.DigitRead)
                                     {
-                                        counterDecimalPoint = 0;
                                         stateVar = States.Digit;
                                     }
                                     else
@@ -1037,6 +1047,8 @@ namespace Taschenrechner.Berechnung
                                                 else
                                                     if (msg == Events.FunktionRead)
                                                     {
+                                                        // Implicit multiplication, as after a digit.
+                                                        Ausgabe_Taschenrechner_refFuncs.AddMultiplyBefore();
                                                         counterBrackets++;
                                                         stateVar = States.Funktion;
                                                     }
@@ -1300,8 +1312,19 @@ namespace Taschenrechner.Berechnung
                     else
                         if (msg == Events.ClosedBracketRead)
                         {
+                            // As after a closing bracket: only while a bracket is still open.
+                            if (counterBrackets != 0)
+                            {
                                 counterBrackets--;
                                 stateVar = States.ClosedBracket;
+                            }
+                            else
+                            {
+                                errorMsg = "Genug geschlossene Klammern!";
+                                Ausgabe_Taschenrechner_refFuncs.storeErrMsg(errorMsg);
+
+                                bResult = -1;
+                            }
                         }
                         else
                             if (msg == Events.ConstantRead)
@@ -1398,6 +1421,10 @@ namespace Taschenrechner.Berechnung
             default:
                 break;
             }
+            // A number ends when the machine leaves Digit and DecimalPoint, so the next number
+            // may have its own point.
+            if (stateVar != States.Digit && stateVar != States.DecimalPoint)
+                counterDecimalPoint = 0;
             // -1 only when the key was rejected. Accepted keys, ignored keys and an uninitialized
             // machine all give 0, so a caller cannot tell them apart by this value.
             return bResult;

@@ -59,18 +59,29 @@ namespace Bauhelfer.Tests
             yield return new object[] { typeof(Viereck_Parallelogramm), "btn1=5;btn2=3;btn3=2", "btn4=10;btn5=16" };
             yield return new object[] { typeof(Dreieck_Rechtwinklig), "btn1=3;btn2=4", "btn3=5;btn4=6;btn5=12" };
             yield return new object[] { typeof(Kreis_Kreisausschnitt), "btn1=2;btn3=90", "btn2=3.14159;btn4=3.14159;btn5=7.14159" };
+            yield return new object[] { typeof(Kreis_Kreisausschnitt), "btn2=3.14159265;btn4=3.14159265", "btn1=2;btn3=90;btn5=7.14159" };
             yield return new object[] { typeof(Körper_Pyramide), "btn1=6;btn2=4", "btn3=48;btn4=96;btn5=60" };
             yield return new object[] { typeof(Körper_Zylinder), "btn1=2;btn2=3", "btn3=9.42478;btn4=18.84956;btn5=25.13274" };
             yield return new object[] { typeof(Körper_Kegel), "btn1=6;btn2=4", "btn3=37.69911;btn4=47.12389;btn5=75.39822" };
             yield return new object[] { typeof(Körper_Quader), "btn1=2;btn2=3;btn3=4", "btn4=24;btn5=40;btn6=52" };
+            yield return new object[] { typeof(Körper_Quader), "btn2=3;btn4=24;btn6=52", "btn1=4;btn3=2;btn5=28" };
             yield return new object[] { typeof(Körper_Kegelstumpf), "btn1=2;btn2=8;btn3=4", "btn4=87.96459;btn5=78.53982;btn6=131.94689" };
             yield return new object[] { typeof(Körper_Pyramidenstumpf), "btn1=8;btn2=2;btn3=4", "btn4=112;btn5=100;btn6=168" };
             yield return new object[] { typeof(Dreieck_Spitzwinklig), "btn1=5;btn2=6;btn3=7", "btn4=4.19913;btn5=14.69694;btn6=18" };
             yield return new object[] { typeof(Dreieck_Stumpfwinklig), "btn1=3;btn2=5;btn3=7", "btn4=1.85577;btn5=6.49519;btn6=15" };
             yield return new object[] { typeof(Kreis_Kreisabschnitt), "btn1=2;btn3=90", "btn2=3.14159;btn4=0.58579;btn5=2.82843;btn6=1.14159;btn7=5.96997" };
+            yield return new object[] { typeof(Kreis_Kreisabschnitt), "btn1=2;btn4=3", "btn2=8.37758;btn3=240;btn5=3.46410;btn6=10.10963;btn7=11.84168" };
+            yield return new object[] { typeof(Kreis_Kreisabschnitt), "btn4=3;btn5=3.46410162", "btn1=2;btn3=240;btn6=10.10963" };
             yield return new object[] { typeof(Viereck_Trapez), "btn1=10;btn2=4;btn3=4", "btn4=5;btn5=7;btn6=28;btn7=24" };
             yield return new object[] { typeof(Steigung_Gefaelle_7), "btn1=1;btn2=10", "btn3=10.04988;btn4=10;btn5=10;btn6=100;btn7=5.71059" };
+            yield return new object[] { typeof(Steigung_Gefaelle_7), "btn3=10.04987562;btn4=10", "btn1=1;btn2=10;btn5=10;btn6=100;btn7=5.71059" };
+            yield return new object[] { typeof(Steigung_Gefaelle_7), "btn3=10.04987562;btn7=5.71059314", "btn1=1;btn2=10;btn4=10;btn5=10;btn6=100" };
+            yield return new object[] { typeof(Steigung_Gefaelle_7), "btn4=10;btn5=10", "btn6=100;btn7=5.71059" };
+            yield return new object[] { typeof(Steigung_Gefaelle_7), "btn4=10;btn6=100", "btn5=10;btn7=5.71059" };
             yield return new object[] { typeof(Steigung_Gefälle), "btn1=1;btn2=10", "btn3=10.04988;btn4=10;btn5=10;btn6=5.71059" };
+            yield return new object[] { typeof(Steigung_Gefälle), "btn3=10.04987562;btn4=10", "btn1=1;btn2=10;btn5=10;btn6=5.71059" };
+            yield return new object[] { typeof(Steigung_Gefälle), "btn3=10.04987562;btn5=10", "btn1=1;btn2=10;btn4=10;btn6=5.71059" };
+            yield return new object[] { typeof(Steigung_Gefälle), "btn3=10.04987562;btn6=5.71059314", "btn1=1;btn2=10;btn4=10;btn5=10" };
         }
 
         [Theory]

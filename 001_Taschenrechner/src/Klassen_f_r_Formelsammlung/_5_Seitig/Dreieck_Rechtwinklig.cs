@@ -278,7 +278,8 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._5_Seitig
             Fläche = Geometrieform.Btn4_number;
             Seite = Geometrieform.Btn3_number;
 
-            Fläche = Umfang * (Umfang - 2 * Seite) / 4;
+            // The same relation solved for the perimeter: Seite 5, Fläche 6 give 12.
+            Umfang = Seite + Math.Sqrt(Math.Pow(Seite, 2) + 4 * Fläche);
 
 
             Breite = 0;
@@ -310,7 +311,8 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._5_Seitig
             Fläche = Geometrieform.Btn4_number;
 
 
-            Fläche = Umfang * (Umfang - 2 * Seite) / 4;
+            // The same relation solved for the hypotenuse: Umfang 12, Fläche 6 give 5.
+            Seite = (Math.Pow(Umfang, 2) - 4 * Fläche) / (2 * Umfang);
 
 
             Breite = 0;

@@ -248,10 +248,10 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._5_Seitig
         public void btn2_btn4()
         {
             Höhe = Geometrieform.Btn2_number;
-            Mantel = Geometrieform.Btn4_number;
+            Oberfläche = Geometrieform.Btn4_number;
 
             Höhe = 0d;
-            Mantel = 0d;
+            Oberfläche = 0d;
 
             Message = "aus Höhe und Mantel bekomm ich nichts sinnvolles raus...";
 
@@ -262,10 +262,10 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._5_Seitig
         public void btn2_btn5()
         {
             Höhe = Geometrieform.Btn2_number;
-            Oberfläche = Geometrieform.Btn5_number;
+            Mantel = Geometrieform.Btn5_number;
 
             Höhe = 0d;
-            Oberfläche = 0d;
+            Mantel = 0d;
 
             Message = "aus Höhe und Mantel bekomm ich nichts sinnvolles raus...";
 
@@ -276,10 +276,10 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._5_Seitig
         public void btn3_btn4()
         {
             Volumen = Geometrieform.Btn3_number;
-            Mantel = Geometrieform.Btn4_number;
+            Oberfläche = Geometrieform.Btn4_number;
 
             Volumen = 0d;
-            Mantel = 0d;
+            Oberfläche = 0d;
 
             Message = "aus Volumen und Mantel bekomm ich nichts sinnvolles raus...";
 

@@ -202,9 +202,11 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._5_Seitig
             Fläche = Geometrieform.Btn4_number;
             Ausschnitt = Geometrieform.Btn2_number;
 
-            // Only the two inputs and this notice are set. The radius, angle and perimeter keep
-            // whatever they held before.
-            Message = "Es tut mir leid! Nur die Fläche und die Bogenlänge reicht nicht aus für weitere Berechnungen.";
+            // Solved from A = b·r/2: b = π and A = π give r = 2 and 90°.
+            Radius = 2 * Fläche / Ausschnitt;
+            Winkel = 180 * Ausschnitt / (Math.PI * Radius);
+            Umfang = Ausschnitt + 2 * Radius;
+            Message = "";
 
         }
         //Ausschnitt und Umfang

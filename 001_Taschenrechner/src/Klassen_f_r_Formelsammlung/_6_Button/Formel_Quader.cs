@@ -533,13 +533,14 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._6_Button
         public void btn2_4_6()
         {
             GlobalAnKlasse();
+            // Same root formula with b as the known edge; the +W root goes to a.
             W = Math.Sqrt((-16 * Math.Pow(b, 3) * V + Math.Pow(b, 2) * Math.Pow(O, 2) - 4 * b * O * V + 4 * Math.Pow(V, 2)));
-            b = (b * O - 2 * V + W) / (4 * Math.Pow(b, 2));
+            a = (b * O - 2 * V + W) / (4 * Math.Pow(b, 2));
             c = (b * O - 2 * V - W) / (4 * Math.Pow(b, 2));
             k = 4 * (a + b + c);
             d = Math.Sqrt(Math.Pow(a, 2) + Math.Pow(b, 2) + Math.Pow(c, 2));
             M = 2 * (b * c) + 2 * (c * a);
-            Fehlerausgabe("Leider Nicht Möglich");
+            Fehlerausgabe("");
         }
 
         public void btn2_5_6()

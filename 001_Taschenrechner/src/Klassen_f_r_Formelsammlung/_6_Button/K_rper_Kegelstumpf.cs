@@ -84,6 +84,9 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._6_Button
         /// </summary>
         public void Berechnung(string btn1, string btn2, string btn3)
         {
+            // The fields start from the form, so a triple that matches nothing pushes back the
+            // current inputs, not an earlier result.
+            this.GlobalAnKlasse();
             switch (btn1)
             {
                 case "btn1":
@@ -290,7 +293,8 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._6_Button
 
         /// <summary>
         /// Combinations without both diameters are not solved. The form gets the not-possible
-        /// message, and zeros are written through the overload.
+        /// message; the zeros written through the overload are then replaced by the inputs when
+        /// Berechnung pushes the fields.
         /// </summary>
         public void btn1_3_4()
         {

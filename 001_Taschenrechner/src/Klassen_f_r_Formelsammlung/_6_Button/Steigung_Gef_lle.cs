@@ -485,11 +485,13 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._6_Button
         //-------------------------------------------------------------------
         public void btn3_4()
         {
-            // Nothing is computed here. The fields keep the form values, so the form shows the
-            // input unchanged together with the message.
             GlobalAnKlasse();
-
-            Message = "Dafür gibt es keine eindeutige Lösung!";
+            // l = h * V on the diagonal: h = d / √(1 + V²). Example d ≈ 10.05, V = 10: h = 1.
+            h = d / Math.Sqrt(1 + Math.Pow(V, 2));
+            l = h * V;
+            pro = 1 / V * 100;
+            grad = Winkelfunktion.vonRADzuDEG(Math.Atan2(h, l));
+            Message = "";
         }
 
 
@@ -499,8 +501,12 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._6_Button
         public void btn3_5()
         {
             GlobalAnKlasse();
-
-            Message = "Dafür gibt es keine eindeutige Lösung!";
+            // The percent gives the ratio, and the ratio the sides on the diagonal.
+            V = 100 / pro;
+            h = d / Math.Sqrt(1 + Math.Pow(V, 2));
+            l = h * V;
+            grad = Winkelfunktion.vonRADzuDEG(Math.Atan2(h, l));
+            Message = "";
         }
 
 
@@ -510,8 +516,12 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._6_Button
         public void btn3_6()
         {
             GlobalAnKlasse();
-
-            Message = "Dafür gibt es keine eindeutige Lösung!";
+            // Sine and cosine of the angle on the diagonal.
+            h = d * Math.Sin(Winkelfunktion.vonDEGzuRAD(grad));
+            l = d * Math.Cos(Winkelfunktion.vonDEGzuRAD(grad));
+            V = l / h;
+            pro = 1 / V * 100;
+            Message = "";
         }
 
 

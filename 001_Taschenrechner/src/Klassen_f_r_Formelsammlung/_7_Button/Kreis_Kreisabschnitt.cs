@@ -321,9 +321,9 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._7_Button
             // Needs 0 ≤ a ≤ 2r, otherwise the root is of a negative number and gives NaN. r = 2
             // and a = 0.586 give s = 2.828 m.
             s = 2 * Math.Sqrt(a * (2 * r - a));
-            // Until the next line alpha holds radians. Math.Asin returns at most π/2, so the alpha
-            // from this step stays within 0°..180°.
-            alpha = 2 * Math.Asin(s / (2 * r));
+            // Until the next line alpha holds radians. From cos(α/2) = h/r it runs over 0°..360°,
+            // so a height above r gives the larger segment.
+            alpha = 2 * Math.Acos(h / r);
             alpha = Winkelfunktion.vonRADzuDEG(alpha);
 
             b = r * Winkelfunktion.vonDEGzuRAD(alpha);
@@ -491,7 +491,8 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._7_Button
             r = ((4 * Math.Pow(a, 2)) + (s * s)) / (8 * a);
             h = r - a;
 
-            alpha = 2 * Math.Asin(s / (2 * r));
+            // As in btn1_4, so a height above r gives an angle above 180°.
+            alpha = 2 * Math.Acos(h / r);
             alpha = Winkelfunktion.vonRADzuDEG(alpha);
 
             b = r * Winkelfunktion.vonDEGzuRAD(alpha); // in m

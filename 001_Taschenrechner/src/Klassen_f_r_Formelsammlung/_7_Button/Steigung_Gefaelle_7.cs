@@ -411,33 +411,57 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._7_Button
 
 
 
-        // hat mehrere Antworten
-        public void btn3_4() // Diagonale - h
+        // The incline gives the ratio, and with l = h * V the diagonal gives h = d / √(1 + V²).
+        public void btn3_4() // Diagonale - V
         {
             GlobalAnKlasse();
 
-            Message = "Dafür gibt es keine eindeutige Lösung!";
+            h = d / Math.Sqrt(1 + Math.Pow(V, 2));
+            l = h * V;
+            pro = (1 / V) * 100; // Steigung in Prozent (m/1), Kehrwert Verhältniszahl (1:n) * 100%
+            mille = (1 / V) * 1000; // Steigung in Promille (m/1000)
+            grad = Winkelfunktion.vonRADzuDEG(Math.Atan2(h, l)); // Steigung in Grad (°)
+
+            Message = "";
         }
 
         public void btn3_5() // Diagonale - %
         {
             GlobalAnKlasse();
 
-            Message = "Dafür gibt es keine eindeutige Lösung!";
+            V = 100 / pro;
+            h = d / Math.Sqrt(1 + Math.Pow(V, 2));
+            l = h * V;
+            mille = (1 / V) * 1000; // Steigung in Promille (m/1000)
+            grad = Winkelfunktion.vonRADzuDEG(Math.Atan2(h, l)); // Steigung in Grad (°)
+
+            Message = "";
         }
 
         public void btn3_6() // Diagonale - ‰
         {
             GlobalAnKlasse();
 
-            Message = "Dafür gibt es keine eindeutige Lösung!";
+            V = 1000 / mille;
+            h = d / Math.Sqrt(1 + Math.Pow(V, 2));
+            l = h * V;
+            pro = (1 / V) * 100; // Steigung in Prozent (m/1), Kehrwert Verhältniszahl (1:n) * 100%
+            grad = Winkelfunktion.vonRADzuDEG(Math.Atan2(h, l)); // Steigung in Grad (°)
+
+            Message = "";
         }
 
         public void btn3_7() // Diagonale - °
         {
             GlobalAnKlasse();
 
-            Message = "Dafür gibt es keine eindeutige Lösung!";
+            h = d * Math.Sin(Winkelfunktion.vonDEGzuRAD(grad));
+            l = d * Math.Cos(Winkelfunktion.vonDEGzuRAD(grad));
+            V = l / h;
+            pro = (1 / V) * 100; // Steigung in Prozent (m/1), Kehrwert Verhältniszahl (1:n) * 100%
+            mille = (1 / V) * 1000; // Steigung in Promille (m/1000)
+
+            Message = "";
         }
 
 
@@ -445,9 +469,10 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._7_Button
         {
             GlobalAnKlasse();
 
-            // Only grad is derived from V; every other value stays as GlobalAnKlasse read it. V =
+            // The inclines are derived from V; the lengths stay as GlobalAnKlasse read them. V =
             // 50 gives 1.146°.
             grad = Winkelfunktion.vonRADzuDEG(Math.Atan(1 / V)); // Steigung in Grad (°)
+            mille = (1 / V) * 1000; // Steigung in Promille (m/1000)
 
             Message = "";
         }
@@ -458,6 +483,7 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._7_Button
             GlobalAnKlasse();
 
             grad = Winkelfunktion.vonRADzuDEG(Math.Atan(1 / V)); // Steigung in Grad (°)
+            pro = (1 / V) * 100; // Steigung in Prozent (m/1), Kehrwert Verhältniszahl (1:n) * 100%
 
             Message = "";
         }
@@ -468,6 +494,8 @@ namespace Taschenrechner.Klassen_für_Formelsammlung._7_Button
 
             // The entered degree value is replaced by the one derived from V.
             grad = Winkelfunktion.vonRADzuDEG(Math.Atan(1 / V)); // Steigung in Grad (°)
+            pro = (1 / V) * 100; // Steigung in Prozent (m/1), Kehrwert Verhältniszahl (1:n) * 100%
+            mille = (1 / V) * 1000; // Steigung in Promille (m/1000)
 
             Message = "";
         }

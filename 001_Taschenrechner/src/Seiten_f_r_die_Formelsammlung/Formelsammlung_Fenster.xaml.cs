@@ -134,6 +134,8 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
 
             timer.Interval = TimeSpan.FromSeconds(1);
             timer.Tick += tickevent;
+            // The clock runs only while the page is shown.
+            IsVisibleChanged += (s, e) => timer.IsEnabled = IsVisible;
 
             timer.Start();
             }

@@ -221,6 +221,9 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             {
                 Btn_Verhältniszahl.Content = Global.HöhenÜbergabe;
                 verhältniszahl = Convert.ToDouble(Btn_Verhältniszahl.Content, cultInfo);
+                // The old percent and diagonal belong to the old incline; they are derived anew.
+                Btn_Prozentzahl.Content = string.Empty;
+                Btn_Diagonale.Content = string.Empty;
                 Berechnung();
             }
         }
@@ -234,6 +237,9 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             {
                 Btn_Prozentzahl.Content = Global.HöhenÜbergabe;
                 prozentzahl = Convert.ToDouble(Btn_Prozentzahl.Content, cultInfo);
+                // The old ratio and diagonal belong to the old incline; they are derived anew.
+                Btn_Verhältniszahl.Content = string.Empty;
+                Btn_Diagonale.Content = string.Empty;
 
                 Berechnung();
             }
@@ -254,9 +260,16 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
 
         /// <summary>
         /// LastMeasure has to be taken before CurrentMeasure changes, or the conversion would go
-        /// from the new unit to itself. Only the displayed texts are converted. höhe, länge and
-        /// diagonale keep their numbers until the next input.
+        /// from the new unit to itself. The displayed texts are converted, and höhe, länge and
+        /// diagonale take them over.
         /// </summary>
+        private void Längen_übernehmen()
+        {
+            if (Convert.ToString(Btn_Höhe.Content) != "") höhe = Convert.ToDouble(Btn_Höhe.Content, cultInfo);
+            if (Convert.ToString(Btn_Länge.Content) != "") länge = Convert.ToDouble(Btn_Länge.Content, cultInfo);
+            if (Convert.ToString(Btn_Diagonale.Content) != "") diagonale = Convert.ToDouble(Btn_Diagonale.Content, cultInfo);
+        }
+
         private void RdBtn_m_Checked(object sender, RoutedEventArgs e)
         {
             LastMeasure = CurrentMeasure;
@@ -267,6 +280,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             Btn_Höhe.Content = (maßUmrechnung.Meter(Convert.ToString(Btn_Höhe.Content), LastMeasure, CurrentMeasure));
             Btn_Länge.Content = (maßUmrechnung.Meter(Convert.ToString(Btn_Länge.Content), LastMeasure, CurrentMeasure));
             Btn_Diagonale.Content = (maßUmrechnung.Meter(Convert.ToString(Btn_Diagonale.Content), LastMeasure, CurrentMeasure));
+            Längen_übernehmen();
         }
         /// <summary>
         /// anzeiger Maßeinheit_ Hinweis für Berechnung wird auf dm umgestellt Ausgabe wird dm gerechnet
@@ -283,6 +297,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             Btn_Höhe.Content = (maßUmrechnung.Decimeter(Convert.ToString(Btn_Höhe.Content), LastMeasure, CurrentMeasure));
             Btn_Länge.Content = (maßUmrechnung.Decimeter(Convert.ToString(Btn_Länge.Content), LastMeasure, CurrentMeasure));
             Btn_Diagonale.Content = (maßUmrechnung.Decimeter(Convert.ToString(Btn_Diagonale.Content), LastMeasure, CurrentMeasure));
+            Längen_übernehmen();
         }
 
         private void btn_Minimieren_Click_1(object sender, RoutedEventArgs e)
@@ -305,6 +320,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             Btn_Höhe.Content = (maßUmrechnung.Zentimeter(Convert.ToString(Btn_Höhe.Content), LastMeasure, CurrentMeasure));
             Btn_Länge.Content = (maßUmrechnung.Zentimeter(Convert.ToString(Btn_Länge.Content), LastMeasure, CurrentMeasure));
             Btn_Diagonale.Content = (maßUmrechnung.Zentimeter(Convert.ToString(Btn_Diagonale.Content), LastMeasure, CurrentMeasure));
+            Längen_übernehmen();
 
         }
 
@@ -318,6 +334,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             Btn_Höhe.Content = (maßUmrechnung.Millimeter(Convert.ToString(Btn_Höhe.Content), LastMeasure, CurrentMeasure));
             Btn_Länge.Content = (maßUmrechnung.Millimeter(Convert.ToString(Btn_Länge.Content), LastMeasure, CurrentMeasure));
             Btn_Diagonale.Content = (maßUmrechnung.Millimeter(Convert.ToString(Btn_Diagonale.Content), LastMeasure, CurrentMeasure));
+            Längen_übernehmen();
 
         }
 
@@ -331,6 +348,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             Btn_Höhe.Content = (maßUmrechnung.Kilometer(Convert.ToString(Btn_Höhe.Content), LastMeasure, CurrentMeasure));
             Btn_Länge.Content = (maßUmrechnung.Kilometer(Convert.ToString(Btn_Länge.Content), LastMeasure, CurrentMeasure));
             Btn_Diagonale.Content = (maßUmrechnung.Kilometer(Convert.ToString(Btn_Diagonale.Content), LastMeasure, CurrentMeasure));
+            Längen_übernehmen();
         }
 
         /// <summary>
@@ -434,7 +452,8 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
                 {
 
                     x = Math.Pow(10, kommastellen) * x;
-                    y = Math.Pow(10, kommastellen) * y;
+                    // Rounded, as 1.1 scaled by 10 is not exactly 11 in binary.
+                    y = Math.Round(Math.Pow(10, kommastellen) * y);
                     do
                     {
                         // Each pass removes each factor at most once. The loop repeats while any

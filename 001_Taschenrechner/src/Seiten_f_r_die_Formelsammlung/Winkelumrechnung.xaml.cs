@@ -348,9 +348,12 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
                 // zero, e.g. 2.5 gives 3. Math.Round only accepts 0 to 15 digits, and round is
                 // passed as the digit count to every later rounding, so it has to stay in that
                 // range.
-                btn_round.Content = Convert.ToString(Math.Round(Convert.ToDouble(Global.HöhenÜbergabe), 0, MidpointRounding.AwayFromZero));
+                btn_round.Content = Convert.ToString(Math.Round(Convert.ToDouble(Global.HöhenÜbergabe, cultInfo), 0, MidpointRounding.AwayFromZero), cultInfo);
 
                 round = Convert.ToInt32(btn_round.Content, cultInfo);
+                // A count outside 0 to 15 is brought to the nearest end of that range.
+                round = Math.Max(0, Math.Min(15, round));
+                btn_round.Content = Convert.ToString(round, cultInfo);
 
                 // Only the layout currently shown is recalculated. The decimal output of the plain
                 // layout is recalculated again on every unit change, and a DMS layout when
@@ -702,7 +705,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
                 if (Convert.ToString(btn_Eingabe_beide_Sekunden_links.Content) == string.Empty)
                     btn_Eingabe_beide_Sekunden_links.Content = btn_Eingabe_links_Sekunden.Content;
 
-                if (Convert.ToString(btn_Eingabe_links_Grad.Content) != string.Empty && Convert.ToString(btn_Eingabe_links_Minuten.Content) != string.Empty && Convert.ToString(btn_Eingabe_links_Sekunden.Content) != string.Empty)
+                if (Convert.ToString(btn_Eingabe_beide_Grad_links.Content) != string.Empty && Convert.ToString(btn_Eingabe_beide_Minuten_links.Content) != string.Empty && Convert.ToString(btn_Eingabe_beide_Sekunden_links.Content) != string.Empty)
                 {
                     Berechnung(1);
                 }

@@ -34,8 +34,7 @@ namespace Bauhelfer.Tests
 
             string datei = Path.Combine(m_Ordner, "OBMENO-Bauhelfer", "websites.xml");
             Taschenrechner.Schnellzugriffe.BHSerialize.SerializeToXML(seiten, datei);
-            // All instances share one list, and loading appends to it: start empty as a new program does.
-            seiten.List_Websites = new System.Collections.Generic.List<Websites.Website_Struct>();
+            // All instances share one list, which still holds the entries: loading replaces them.
             Websites geladen = Taschenrechner.Schnellzugriffe.BHSerialize.DeSerializeFromXML(datei);
             Assert.Equal("Wetter", geladen.List_Websites[1].Name);
             Assert.Equal("https://karte.example", geladen.List_Websites[2].Pfad);

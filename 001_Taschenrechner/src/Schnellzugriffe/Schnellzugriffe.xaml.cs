@@ -321,7 +321,7 @@ namespace Taschenrechner.Schnellzugriffe
             //Löschen des Listenplatzes
             Liste_websites.RemoveAt(state);
             //Anfügen des leeren Objektes
-            Liste_websites.Add(Liste_websites[7]);
+            Liste_websites.Add(new Websites.Website_Struct { Name = "", Pfad = "" });
             //Angleichen an die anderen Listen
             listWebSites.Website_Angleichen(Liste_websites);
             //Serialisierung 
@@ -470,7 +470,7 @@ namespace Taschenrechner.Schnellzugriffe
             if (Liste_websites[5].Name != System.String.Empty)
             {
                 Schnellzugriffe_Window.Height = 740;
-                smallwindow_heigth = 755;
+                smallwindow_heigth = 740;
                 btn_6.Content = Liste_websites[5].Name;
                 state = 5;
             }

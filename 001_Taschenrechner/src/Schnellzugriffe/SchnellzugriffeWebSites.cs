@@ -242,9 +242,12 @@ namespace Taschenrechner.Schnellzugriffe
             // A file containing a DOCTYPE is rejected with an XmlException, and no external
             // resources are resolved.
             XmlReader xmlReader = XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null });
-            Websites WebSites = (Websites)ser.Deserialize(xmlReader);
-
-            reader.Close();
+            // The serializer adds to the shared list, so it starts empty; the file is closed
+            // also when the XML is refused.
+            new Websites().List_Websites = new List<Websites.Website_Struct>();
+            Websites WebSites;
+            try { WebSites = (Websites)ser.Deserialize(xmlReader); }
+            finally { reader.Close(); }
 
             return WebSites;
         }

@@ -12,16 +12,16 @@ namespace Taschenrechner.Sonderoperatoren {
         int Messagebox_Width = Convert.ToInt32(System.Windows.SystemParameters.PrimaryScreenHeight * 1.25) / 2;
         #region Get-VariableY
         public double getVariabelY(string TextAusTextbox, double ErgebnisDerBerechnung) {
-            // \D matches any non-digit, so text like "1.5", "-3" or a space counts as non-numeric,
-            // and the previous result is used instead. A null string throws ArgumentNullException.
-            Boolean übrprÜF = Regex.IsMatch(TextAusTextbox, @"[\D]");
+            // Text that is no number in the invariant culture, such as "abc", counts as
+            // non-numeric, and the previous result is used instead; "1.5" and "-3" are numbers.
+            Boolean übrprÜF = TextAusTextbox.Length != 0 && !double.TryParse(TextAusTextbox, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double zahl);
             double x = 0;
             if (übrprÜF) {
                 x = ErgebnisDerBerechnung;
             }
             else if (!übrprÜF && TextAusTextbox.Length != 0) {
-                // Only pure digit strings reach this parse.
-                x = Convert.ToDouble(TextAusTextbox);
+                // Only numbers reach this parse.
+                x = Convert.ToDouble(TextAusTextbox, System.Globalization.CultureInfo.InvariantCulture);
 
             }
             else if (TextAusTextbox.Length == 0) {

@@ -24,10 +24,10 @@ namespace Taschenrechner.Umrechnung_Seiten
             XmlSerializer mySerializer = new XmlSerializer( typeof( AsphaltInfo ) );
             // To read the file, create a StreamReader.
             TextReader reader = new StreamReader( path );
-            // Pass the reader to Deserialize.
-            AsphaltInfo Asphalt = ( AsphaltInfo )mySerializer.Deserialize( reader );
-
-            reader.Close();
+            // Pass the reader to Deserialize; the file is closed also when it throws.
+            AsphaltInfo Asphalt;
+            try { Asphalt = ( AsphaltInfo )mySerializer.Deserialize( reader ); }
+            finally { reader.Close(); }
 
             return Asphalt;
         }

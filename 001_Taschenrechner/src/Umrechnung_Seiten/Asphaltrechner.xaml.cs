@@ -434,6 +434,8 @@ namespace Taschenrechner.Umrechnung_Seiten
 
 		private void btn_Bearbeiten_Click(object sender, RoutedEventArgs e)
 		{
+			// With every entry deleted there is nothing to edit.
+			if (Construct_of_Asphaltdata == null) return;
 			Big_Window();
 			bearbeiten = true;
 			txt_Name.Text = Construct_of_Asphaltdata.Name;
@@ -469,7 +471,8 @@ namespace Taschenrechner.Umrechnung_Seiten
 					}
 				}
 
-				if (newAsphalt != null) listAsphaltinfos.List_Asphalt.Add(newAsphalt);
+				// The placeholder is also refused when the list is empty.
+				if (newAsphalt != null && newAsphalt.Name != "Neu") listAsphaltinfos.List_Asphalt.Add(newAsphalt);
 			}
 
 			Combobox_synchronisieren_List_to_Box();
@@ -623,11 +626,11 @@ namespace Taschenrechner.Umrechnung_Seiten
 		{
 			// Runs on every show and hide. It makes sure a length unit and a weight unit are
 			// checked, since Dichteumrechnung needs both.
-			if (RdBtn_cm.IsChecked != true && RdBtn_dm.IsChecked != true && RdBtn_m.IsChecked != true && RdBtn_km.IsChecked != true)
+			if (RdBtn_mm.IsChecked != true && RdBtn_cm.IsChecked != true && RdBtn_dm.IsChecked != true && RdBtn_m.IsChecked != true && RdBtn_km.IsChecked != true)
 			{
 				RdBtn_m.IsChecked = true;
 			}
-			if (RdBtn_kg.IsChecked != true && RdBtn_t.IsChecked != true)
+			if (RdBtn_g.IsChecked != true && RdBtn_kg.IsChecked != true && RdBtn_t.IsChecked != true)
 			{
 				RdBtn_t.IsChecked = true;
 			}

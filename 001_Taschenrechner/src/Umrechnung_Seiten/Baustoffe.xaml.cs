@@ -495,12 +495,13 @@ namespace Taschenrechner.Umrechnung_Seiten
                     Class_List_Item[ComboBox_1.SelectedIndex].Index = Convert.ToInt32(New_Item.Index, cultInfo);
 
                     string Neu = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo) + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
-                    // The combobox position is used as the file line number. The two coincide as
-                    // long as no line above was skipped.
+                    // The combobox position is used as the file line number. Skipped lines are
+                    // dropped after the loop, so the two coincide.
                     fileContent[ComboBox_1.SelectedIndex] = Neu;
                     index++;
                 }
             }
+            Array.Resize(ref fileContent, index);
             System.IO.File.WriteAllLines(System.IO.Path.Combine(new string[] { fpath }), fileContent);
         }
 
@@ -729,16 +730,7 @@ namespace Taschenrechner.Umrechnung_Seiten
                         else if (MsgBox.DialogResult == System.Windows.Forms.DialogResult.No) //Wenn Ablehnung
                         {
                             Messagebox_Verdichter = false;
-                            //erstellen falls noch keine exisitert
-                            if (!System.IO.Directory.Exists(root))
-                                System.IO.Directory.CreateDirectory(root);
-
-                            //Löschen vom alten und einfügen vom neuen
-                            File.Delete(fpath);
-                            File.Copy(System.IO.Path.Combine(defaultroot, filename), fpath);
-
-                            ComboBox_Befüllen();
-
+                            // The user's materials stay as they are.
                             SmallWindow();
                         }
                     }

@@ -479,6 +479,8 @@ namespace Taschenrechner.Umrechnung_Seiten
                     index++;
                 }
             }
+            // Skipped lines are dropped, so file lines and list positions stay the same.
+            Array.Resize(ref fileContent, index);
             // WriteAllLines ends the file with a line break, so a later AppendAllText in
             // btn_Neu_Click starts on a new line.
             System.IO.File.WriteAllLines(System.IO.Path.Combine(fpath), fileContent);

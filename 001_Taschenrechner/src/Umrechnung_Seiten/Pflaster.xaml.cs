@@ -211,7 +211,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             ComboBox_1.SelectedIndex = ComboBox_1.Items.Add(New_Item.Name);
             //Schreiben der Anzeigen aufgrund von Auswahl ComboBox
             txt_Name.Text = Class_List_Item[ComboBox_1.SelectedIndex].Name;
-            btn_flaeche.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Anzahl_p_Flaeche);
+            btn_Stueck_qm.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Anzahl_p_Flaeche);
             btn_Gewicht.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Gewicht_p_Stein);
             index = Class_List_Item[ComboBox_1.SelectedIndex].Index;
             //Schreibt die neuen Daten in eine Datei abhängig vom aktuellen Index            
@@ -367,7 +367,9 @@ namespace Taschenrechner.Umrechnung_Seiten
             TRopen();
             if (Global.HöhenÜbergabe != string.Empty)
             {
-                btn_Stueck_qm.Content = Global.HöhenÜbergabe;
+                // The count per area is stored as a whole number, so a typed 36.4 shows and
+                // saves as 36.
+                btn_Stueck_qm.Content = Convert.ToString(Math.Round(Convert.ToDouble(Global.HöhenÜbergabe, cultInfo)), cultInfo);
             }
         }
         private void btn_Löschen_Click(object sender, RoutedEventArgs e)
@@ -569,6 +571,8 @@ namespace Taschenrechner.Umrechnung_Seiten
                     i++;
                 }
             }            
+            // Skipped lines are dropped, so file lines and list positions stay the same.
+            Array.Resize(ref fileContent, i);
             // Path.Combine with one argument returns fpath unchanged.
             File.WriteAllLines(Path.Combine(fpath), fileContent);
         }

@@ -259,9 +259,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
         }
 
         /// <summary>
-        /// LastMeasure has to be taken before CurrentMeasure changes, or the conversion would go
-        /// from the new unit to itself. The displayed texts are converted, and höhe, länge and
-        /// diagonale take them over.
+        /// The unit switches convert the displayed texts; höhe, länge and diagonale take them over.
         /// </summary>
         private void Längen_übernehmen()
         {
@@ -270,6 +268,10 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             if (Convert.ToString(Btn_Diagonale.Content) != "") diagonale = Convert.ToDouble(Btn_Diagonale.Content, cultInfo);
         }
 
+        /// <summary>
+        /// LastMeasure has to be taken before CurrentMeasure changes, or the conversion would go
+        /// from the new unit to itself.
+        /// </summary>
         private void RdBtn_m_Checked(object sender, RoutedEventArgs e)
         {
             LastMeasure = CurrentMeasure;
@@ -353,7 +355,8 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
 
         /// <summary>
         /// Each block runs whenever both of its fields show text. After one full pass all five
-        /// fields are filled, so every later input runs every block. Later blocks overwrite what
+        /// fields are filled, so every later input runs every block; a new ratio or percent first
+        /// empties the other incline and the diagonal. Later blocks overwrite what
         /// earlier ones set, which makes the order binding: length first, then height from that
         /// length, then the rest from height and length.
         /// </summary>

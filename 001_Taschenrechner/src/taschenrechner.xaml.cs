@@ -1932,10 +1932,7 @@ namespace Taschenrechner
 		{
 			// Every input method sends its event to sm first and changes the text only if sm
 			// accepts it, so the text and the state do not drift apart. On a rejection,
-			// ProcessInput has already shown the message. As with "(", a function right after
-			// ")", a digit or a constant is joined with "*".
-			if ((sm.IsInClosedBracket() || sm.IsInDigit() || sm.IsInConstant()) && txt_AnzeigeBerechn.CaretIndex != 0)
-				input = "*" + input;
+			// ProcessInput has already shown the message.
 			Boolean ZustandÜberprüft = ProcessInput(StateMachine.Events.FunktionRead);
 
 			if (ZustandÜberprüft == false)

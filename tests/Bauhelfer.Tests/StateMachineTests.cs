@@ -84,6 +84,16 @@ namespace Bauhelfer.Tests
         }
 
         [Fact]
+        public void FunktionNachKlammerWirdMitMalVerbunden()
+        {
+            StateMachine sm = Neu();
+            Tasten(sm, E.OpenBracketRead, E.DigitRead, E.ClosedBracketRead);
+            Ausgabe_Taschenrechner_refFuncs.InputText = string.Empty;
+            Assert.Equal(new[] { 0 }, Tasten(sm, E.FunktionRead));
+            Assert.Equal("*", Ausgabe_Taschenrechner_refFuncs.InputText);
+        }
+
+        [Fact]
         public void SchliessendeKlammerDirektNachFunktionWirdAbgelehnt()
         {
             StateMachine sm = Neu();

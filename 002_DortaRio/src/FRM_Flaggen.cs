@@ -82,35 +82,33 @@ namespace DortaRio
 
         private void PIC_Flagge_Click(object sender, EventArgs e)
         {
-            PictureBox Flagge;
-            Flagge = (PictureBox)sender;
+            PictureBox Flagge = (PictureBox)sender;
             // The picture name holds the language code set in BildAufbauen.
-            m_Laendereinstellung.Code = Flagge.Name.ToString();
+            m_Laendereinstellung.Code = Flagge.Name;
             Close();
         }
 
         private void FRM_Flaggen_Load(object sender, EventArgs e)
         {
-            Dictionary<String, Sprache> SpracheListe;
-            SpracheListe = m_Laendereinstellung.verfuegbareSprachen();
-            foreach (var SpracheListe_loopVariable in SpracheListe)
+            Dictionary<String, Sprache> SpracheListe = m_Laendereinstellung.verfuegbareSprachen();
+            foreach (var einEintrag in SpracheListe)
             {
-                if (SpracheListe_loopVariable.Value.Code == m_Laendereinstellung.aktuellesLand.Code)
+                if (einEintrag.Value.Code == m_Laendereinstellung.aktuellesLand.Code)
                 {
-                    BildAufbauen(SpracheListe_loopVariable);
+                    BildAufbauen(einEintrag);
                 }
             }
             // A second pass adds the remaining languages after the current one, which the first
             // pass placed at the top.
-            foreach (var SpracheListe_loopVariable in SpracheListe)
+            foreach (var einEintrag in SpracheListe)
             {
-                if (SpracheListe_loopVariable.Value.Code != m_Laendereinstellung.aktuellesLand.Code)
+                if (einEintrag.Value.Code != m_Laendereinstellung.aktuellesLand.Code)
                 {
-                    BildAufbauen(SpracheListe_loopVariable);
+                    BildAufbauen(einEintrag);
                 }
             }
             int breite = 3;
-            int hoehe = 0;
+            int hoehe;
             if (m_senkrecht)
             {
                 //senkrechte Ausdehnung

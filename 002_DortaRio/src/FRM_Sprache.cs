@@ -87,13 +87,13 @@ namespace DortaRio
             set
             {
                 m_ParameterVerzeichnis = value;
-                if (m_ParameterVerzeichnis.StartsWith(@"C:\obmeno-pilot-data\"))
+                if (m_ParameterVerzeichnis.StartsWith(Konstante.PilotVerzeichniss))
                 {
                     // The path is kept relative because LesenCode combines it with the root again.
                     // The exact root becomes empty and takes the else branch there. LesenCode then
                     // overwrites the field with the full path, which is what the getter returns
                     // afterwards.
-                    m_ParameterVerzeichnis = m_ParameterVerzeichnis.Substring(@"C:\obmeno-pilot-data\".Length);
+                    m_ParameterVerzeichnis = m_ParameterVerzeichnis.Substring(Konstante.PilotVerzeichniss.Length);
                 }
                 Code = LesenCode(m_ParameterVerzeichnis);
             }
@@ -155,7 +155,7 @@ namespace DortaRio
         {
             // Programmparameter
             InitializeComponent();
-            m_ParameterVerzeichnis = @"C:\obmeno-pilot-data\";
+            m_ParameterVerzeichnis = Konstante.PilotVerzeichniss;
             // LesenCode already sets Code and the language; Code falls back to de-DE for an
             // inactive country. The country is made afresh from that code, and the callback below
             // is attached to that object.
@@ -204,12 +204,9 @@ namespace DortaRio
             LandAktiv.Land = Code.Substring(3);
             // ResourceManager.GetObject returns null for a missing name, so a missing flag size
             // leaves that image null instead of failing.
-            object tmpBild64 = DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_64");
-            LandAktiv.Bild_64 = (Image)tmpBild64;
-            object tmpBild48 = DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_48");
-            LandAktiv.Bild_48 = (Image)tmpBild48;
-            object tmpBild32 = DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_32");
-            LandAktiv.Bild_32 = (Image)tmpBild32;
+            LandAktiv.Bild_64 = (Image)DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_64");
+            LandAktiv.Bild_48 = (Image)DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_48");
+            LandAktiv.Bild_32 = (Image)DortaRio.Properties.Resources.ResourceManager.GetObject(Konstante.FlaggenListe[Code] + "_32");
             // The parse is case-insensitive and throws ArgumentException when the two-letter code
             // names no eGtcLanguage member.
             LandAktiv.Bribelia = (eGtcLanguage)Enum.Parse(typeof(eGtcLanguage), LandAktiv.SprachCode, true);
@@ -223,7 +220,7 @@ namespace DortaRio
         public Dictionary<String, Sprache> verfuegbareSprachen()
         {
             Dictionary<String, Sprache> AktuelleListe = new Dictionary<String, Sprache>();
-            Sprache SprachAktiv = new Sprache();
+            Sprache SprachAktiv;
 
             foreach (KeyValuePair<String, Boolean> tmpSprache in Konstante.LaenderListe)
             {
@@ -252,15 +249,15 @@ namespace DortaRio
                 // Path.Combine returns the second argument alone when it is rooted. Passing the
                 // full data root, as the constructor does, therefore yields the root itself, and
                 // "Kasse1" yields the root plus \Kasse1.
-                m_ParameterVerzeichnis = Path.Combine(@"C:\obmeno-pilot-data\", ParameterDatei);
+                m_ParameterVerzeichnis = Path.Combine(Konstante.PilotVerzeichniss, ParameterDatei);
                 // A missing Land.xml is first written from m_aktuellesLand, so the read below
                 // always finds a file.
-                if (!File.Exists(Path.Combine(m_ParameterVerzeichnis, @"Land.xml")))
+                if (!File.Exists(Path.Combine(m_ParameterVerzeichnis, Konstante.XMLDatei)))
                 {
                     // Land.xml nicht vorhanden
                     SchreibenCode();
                 }
-                LandXML tmpLand  = Cl_XmlSerDeser<LandXML>.DeserializeXMLFile(Path.Combine(m_ParameterVerzeichnis, @"Land.xml"));
+                LandXML tmpLand  = Cl_XmlSerDeser<LandXML>.DeserializeXMLFile(Path.Combine(m_ParameterVerzeichnis, Konstante.XMLDatei));
                 // Landverfuegbar only checks that the code is listed. An unlisted code is replaced
                 // by de-DE and written back. A listed code whose flag is false is returned as
                 // stored, while the Code setter falls back to de-DE.
@@ -277,13 +274,13 @@ namespace DortaRio
             }
             else
             {
-                m_ParameterVerzeichnis = @"C:\obmeno-pilot-data\";
-                if (!File.Exists(Path.Combine(m_ParameterVerzeichnis, @"Land.xml")))
+                m_ParameterVerzeichnis = Konstante.PilotVerzeichniss;
+                if (!File.Exists(Path.Combine(m_ParameterVerzeichnis, Konstante.XMLDatei)))
                 {
                     // Land.xml nicht vorhanden
                     SchreibenCode();
                 }
-                LandXML tmpLand  = Cl_XmlSerDeser<LandXML>.DeserializeXMLFile(Path.Combine(m_ParameterVerzeichnis, @"Land.xml"));
+                LandXML tmpLand  = Cl_XmlSerDeser<LandXML>.DeserializeXMLFile(Path.Combine(m_ParameterVerzeichnis, Konstante.XMLDatei));
                 if (!Landverfuegbar(tmpLand.Code))
                 {
                     m_aktuellesLand = einLand(@"de-DE");
@@ -301,7 +298,7 @@ namespace DortaRio
         /// <returns>true oder false</returns>
         public Boolean SchreibenCode()
         {
-            return SchreibenCode(""); ;
+            return SchreibenCode("");
         }
 
         /// <summary>
@@ -313,7 +310,7 @@ namespace DortaRio
         {
             if (String.IsNullOrEmpty(m_ParameterVerzeichnis))
             {
-                m_ParameterVerzeichnis = @"C:\obmeno-pilot-data\";
+                m_ParameterVerzeichnis = Konstante.PilotVerzeichniss;
             }
             LandXML tmpLand = new LandXML();
             // This writes the country held in m_aktuellesLand; OK makes the picked tile that country
@@ -325,7 +322,7 @@ namespace DortaRio
             }
             // With ParameterDatei "", Path.Combine returns the directory unchanged, so the file
             // lands where LesenCode reads it. True is returned whenever no exception occurs.
-            Cl_XmlSerDeser<LandXML>.SerializeXmlFile(Path.Combine(Path.Combine(m_ParameterVerzeichnis, ParameterDatei), @"Land.xml"), tmpLand);
+            Cl_XmlSerDeser<LandXML>.SerializeXmlFile(Path.Combine(Path.Combine(m_ParameterVerzeichnis, ParameterDatei), Konstante.XMLDatei), tmpLand);
             return true;
         }
 
@@ -464,48 +461,48 @@ namespace DortaRio
 
         public String UebersetzeText(String PrefixTabelle, String KeyTabelle, String SuffixKey, String SuffixText, String DefaultText, params String[] InsertTexte)
         {
-            String Uebersetzung1 = String.Empty;
+            String tmpText;
             if (!ResourcesVorhanden)
             {
-                Uebersetzung1 = DefaultText;
+                tmpText = DefaultText;
             }
             else
             {
                 // The key is plain concatenation: "FRM_A_" + "LBL_X" + "_True" gives
                 // FRM_A_LBL_X_True.
-                Uebersetzung1 = this.Uebersetzung.Translate(PrefixTabelle + KeyTabelle + SuffixKey);
+                tmpText = this.Uebersetzung.Translate(PrefixTabelle + KeyTabelle + SuffixKey);
             }
 
-            if (String.IsNullOrEmpty(Uebersetzung1))
+            if (String.IsNullOrEmpty(tmpText))
             {
-                Uebersetzung1 = "**ERR";
+                tmpText = "**ERR";
             }
 
             // Outside developer mode a missing text shows DefaultText; in developer mode the **ERR
             // text stays visible. Without resources and with an empty DefaultText, developer mode
             // shows **ERR.
-            if ((Uebersetzung1.StartsWith("**ERR")) && (!m_Entwicklung))
+            if ((tmpText.StartsWith("**ERR")) && (!m_Entwicklung))
             {
-                Uebersetzung1 = DefaultText;
+                tmpText = DefaultText;
             }
 
             // Substitution only runs when {0} is present. Placeholders are replaced by position,
             // every occurrence: "{0} von {1}" with "3","5" gives "3 von 5". An inserted text that
             // contains a later placeholder is replaced again.
-            if ((Uebersetzung1.Contains("{0}")) && (InsertTexte.Length > 0))
+            if ((tmpText.Contains("{0}")) && (InsertTexte.Length > 0))
             {
                 int zahl = 0;
                 foreach (String tmpInsertString in InsertTexte)
                 {
                     String sucheString = @"{" + zahl + @"}";
-                    Uebersetzung1 = Uebersetzung1.Replace(sucheString, InsertTexte[zahl]);
+                    tmpText = tmpText.Replace(sucheString, InsertTexte[zahl]);
                     zahl++;
                 }
             }
             // This runs after the inserts, so a "|" inside an inserted text also breaks the line.
             // SuffixText is appended afterwards and keeps its "|". "A|B" becomes two lines.
-            Uebersetzung1 = Uebersetzung1.Replace(@"|", "\r\n") + SuffixText;
-            return Uebersetzung1;
+            tmpText = tmpText.Replace(@"|", "\r\n") + SuffixText;
+            return tmpText;
         }
 
         public void UebersetztePanel(Panel WelchesPanel, Boolean Buttons, Boolean Label)
@@ -536,14 +533,13 @@ namespace DortaRio
         /// </summary>
         public Boolean TextVorhanden(String KeyTabelle)
         {
-            String Uebersetzung1 = String.Empty;
-            Uebersetzung1 = this.Uebersetzung.Translate(KeyTabelle);
-            if (String.IsNullOrEmpty(Uebersetzung1))
+            String tmpText = this.Uebersetzung.Translate(KeyTabelle);
+            if (String.IsNullOrEmpty(tmpText))
             {
-                Uebersetzung1 = "**ERR";
+                tmpText = "**ERR";
             }
 
-            if (Uebersetzung1.StartsWith("**ERR"))
+            if (tmpText.StartsWith("**ERR"))
             {
                 return false;
             }
@@ -611,7 +607,7 @@ namespace DortaRio
                 
                 Label Bezeichnung = new Label();
                 Bezeichnung.AutoSize = true;
-                Bezeichnung.Font = new Font("Microsoft Sans Serif", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                Bezeichnung.Font = new Font("Microsoft Sans Serif", 18F, FontStyle.Regular, GraphicsUnit.Point, 0);
                 Bezeichnung.Location = new Point(82, 28);
                 Bezeichnung.Size = new Size(82, 29);
                 Bezeichnung.Text = tmpLand.Value.Code;
@@ -634,17 +630,17 @@ namespace DortaRio
             if (sender is Panel)
             {
                 Panel tmpPanel = (Panel)sender;
-                AuswahlID = tmpPanel.Name.ToString();
+                AuswahlID = tmpPanel.Name;
             }
             if (sender is Label)
             {
                 Label tmpLabel = (Label)sender;
-                AuswahlID = tmpLabel.Name.ToString();
+                AuswahlID = tmpLabel.Name;
             }
             if (sender is PictureBox)
             {
                 PictureBox tmpPicture = (PictureBox)sender;
-                AuswahlID = tmpPicture.Name.ToString();
+                AuswahlID = tmpPicture.Name;
             }
 
             // Both Ausgewaehlt and the clicked code must be keys of PanelListe. The old tile is

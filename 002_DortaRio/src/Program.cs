@@ -44,18 +44,18 @@ namespace DortaRio
 
         static void LogExceptionDetails(Exception ex)
         {
-            Exception ex1 = ex.InnerException;
+            Exception InnerEx = ex.InnerException;
             string InnerMessages = string.Empty;
             string InnerTargetSites = string.Empty;
             string InnerExceptionStack = string.Empty;
             // Walks the inner chain from outermost to innermost, adding one line per level to each
             // of the three sections; two nested inner exceptions give two extra lines per section.
-            while (ex1 != null)
+            while (InnerEx != null)
             {
-                InnerMessages += "\n" + ex1.Message;
-                InnerTargetSites += "\n" + ex1.TargetSite;
-                InnerExceptionStack += "\n" + ex1.StackTrace;
-                ex1 = ex1.InnerException;
+                InnerMessages += "\n" + InnerEx.Message;
+                InnerTargetSites += "\n" + InnerEx.TargetSite;
+                InnerExceptionStack += "\n" + InnerEx.StackTrace;
+                InnerEx = InnerEx.InnerException;
             }
 
             Logger.writeToLogFile("Exception caught: " + ex.Message + InnerMessages +

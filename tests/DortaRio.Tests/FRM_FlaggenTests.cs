@@ -73,7 +73,7 @@ namespace DortaRio.Tests
         [Fact]
         public void NieGeworfeneInnereAusnahmeLandetImProtokoll()
         {
-            Exception aussen = null;
+            Exception aussen;
             try { throw new InvalidOperationException("aussen", new Exception("innen")); }
             catch (Exception ex) { aussen = ex; }
             typeof(FRM_Sprache).Assembly.GetType("DortaRio.Program").GetMethod("LogExceptionDetails", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { aussen });

@@ -81,7 +81,7 @@ namespace DortaRio.Tests
             {
                 dialog.Shown += (s, e) =>
                 {
-                    Assert.Equal(9, ((Control)Finde(dialog, "PNL_Daten")).Controls.Count);
+                    Assert.Equal(9, Finde(dialog, "PNL_Daten").Controls.Count);
                     Assert.Equal(Aktiv, Finde(dialog, "de-DE").BackColor);
                     Klick(Finde(dialog, "fr-FR").Controls[1]);
                     Assert.Equal(Aktiv, Finde(dialog, "fr-FR").BackColor);

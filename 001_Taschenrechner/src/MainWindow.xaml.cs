@@ -12,7 +12,7 @@ namespace Taschenrechner
     public partial class MainWindow : Window
     {
         public static CultureInfo cultInfo = CultureInfo.InvariantCulture;
-        public static Window1 Taschenrechner_Fenster;
+        public static TaschenrechnerFenster Taschenrechner_Fenster;
         public static Formelsammlung Formelsammlung_Hauptfenster;
         public static Umrechnung_Startseite Umrechnung_Startseite_Fenster;
         public static EingabefeldZahlen Eingabefeldzahlen_Fenster;
@@ -34,7 +34,7 @@ namespace Taschenrechner
         /// </summary>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            Taschenrechner_Fenster = new Window1 { Owner = this };
+            Taschenrechner_Fenster = new TaschenrechnerFenster { Owner = this };
             Formelsammlung_Hauptfenster = new Formelsammlung { Owner = this };
             Umrechnung_Startseite_Fenster = new Umrechnung_Startseite { Owner = this };
             Eingabefeldzahlen_Fenster = new EingabefeldZahlen { Owner = this };

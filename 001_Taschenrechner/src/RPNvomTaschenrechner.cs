@@ -228,7 +228,7 @@ namespace Taschenrechner
                 // entry without a digit, such as "" from two spaces or "--".
                 if (!entry.Equals("-") && this.isNumber(entry) && entry.IndexOfAny("0123456789".ToCharArray()) != -1)
                 {
-                    double num = double.Parse(entry, Window1.cultInfo);
+                    double num = double.Parse(entry, TaschenrechnerFenster.cultInfo);
                     stack.Push(num);
                     continue;
                 }

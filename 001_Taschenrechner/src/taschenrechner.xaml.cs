@@ -22,9 +22,9 @@ namespace Taschenrechner
     using OBMENOMessageBoxen;
     using OBMENOTastatur;
     /// <summary>
-    /// Interaction logic for Window1.xaml
+    /// Interaction logic for taschenrechner.xaml
     /// </summary>
-    public partial class Window1 : Window
+    public partial class TaschenrechnerFenster : Window
     {
        // Culture for dezimal point
         public static CultureInfo cultInfo = CultureInfo.InvariantCulture;
@@ -82,7 +82,7 @@ namespace Taschenrechner
         /// <summary>
         /// Constructor
         /// </summary>
-        public Window1()
+        public TaschenrechnerFenster()
         {
             
             InitializeComponent();
@@ -271,8 +271,6 @@ namespace Taschenrechner
         {
             // Variable declaration 
             bool ZustandÜberprüft_sm_after;
-            //Delegate overflowException for to large calculations
-            OverflowException error = new OverflowException(string.Empty);
             // String_Konvertieren also writes the text back into the box with its spaces removed.
             if (txt_AnzeigeBerechn.Text.Length != 0)
             {
@@ -458,7 +456,7 @@ namespace Taschenrechner
 
 
             // An empty return means the second state machine rejected the text.
-            return input =  StringAuswertenMit_sm_after(input);
+            return StringAuswertenMit_sm_after(input);
 
 
 

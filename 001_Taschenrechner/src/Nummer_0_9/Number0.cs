@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double getNumber0()
         {
-            double zero = 0;
-            return zero;
+            return 0;
         }
     }
 }

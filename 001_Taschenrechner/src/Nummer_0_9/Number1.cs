@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double getNumber1()
         {
-            double eins = 1;
-            return eins;
+            return 1;
         }
     }
 }

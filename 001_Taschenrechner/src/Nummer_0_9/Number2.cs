@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double getNumber2()
         {
-            double zwei = 2;
-            return zwei;
+            return 2;
         }
     }
 }

@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double getNumber3()
         {
-            double drei = 3;
-            return drei;
+            return 3;
         }
     }
 }

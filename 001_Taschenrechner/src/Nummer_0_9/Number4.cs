@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double GetNumber4()
         {
-            double vier = 4;
-            return vier;
+            return 4;
         }
     }
 }

@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double getNumber5()
         {
-            double funf = 5;
-            return funf;
+            return 5;
         }
     }
 }

@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double getNumber6()
         {
-            double sechs = 6;
-            return sechs;
+            return 6;
         }
     }
 }

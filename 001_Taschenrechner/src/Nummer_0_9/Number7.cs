@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double getNumber7()
         {
-            double sieben = 7;
-            return sieben;
+            return 7;
         }
     }
 }

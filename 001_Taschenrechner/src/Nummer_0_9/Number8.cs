@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double getNumber8()
         {
-            double acht = 8;
-            return acht;
+            return 8;
         }
     }
 }

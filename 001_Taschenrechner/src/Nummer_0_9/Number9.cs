@@ -7,8 +7,7 @@ namespace Taschenrechner.Nummer_0_9
     {
         public double getNumber9()
         {
-            double neun = 9;
-            return neun;
+            return 9;
         }
     }
 }

@@ -7,8 +7,7 @@ namespace Taschenrechner.Rechenoperatoren
     {
         public string getKomma()
         {
-            string komma = ".";
-            return komma;
+            return ".";
         }
     }
 }

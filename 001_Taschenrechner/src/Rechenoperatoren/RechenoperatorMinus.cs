@@ -7,8 +7,7 @@ namespace Taschenrechner.Rechenoperatoren
     {
         public char getMinus()
         {
-            char minus = '-';
-            return minus;
+            return '-';
         }
     }
 }

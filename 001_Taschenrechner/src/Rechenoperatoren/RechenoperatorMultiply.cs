@@ -7,8 +7,7 @@ namespace Taschenrechner.Rechenoperatoren
     {
         public char getMultiply()
         {
-            char multiply = '*';
-            return multiply;
+            return '*';
         }
     }
 }

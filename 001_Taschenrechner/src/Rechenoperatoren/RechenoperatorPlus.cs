@@ -7,8 +7,7 @@ namespace Taschenrechner.Rechenoperatoren
     {
         public char getPlus()
         {
-            char plus = '+';
-            return plus;
+            return '+';
         }
     }
 }

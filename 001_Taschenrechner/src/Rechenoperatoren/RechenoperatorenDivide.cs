@@ -7,8 +7,7 @@ namespace Taschenrechner.Rechenoperatoren
     {
         public char getDivide()
         {
-            char divide = '/';
-            return divide;
+            return '/';
         }
     }
 }

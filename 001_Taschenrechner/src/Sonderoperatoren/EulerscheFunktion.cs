@@ -8,8 +8,7 @@ namespace Taschenrechner.Sonderoperatoren {
         public double getEulerscheFunkt(string x) {
             // A decimal point is expected. exp(1) ≈ 2.71828. Inputs above about 709.78 give
             // positive infinity.
-            double y = Math.Exp(Convert.ToDouble(x, cultInfo));
-            return y;
+            return Math.Exp(Convert.ToDouble(x, cultInfo));
         }
     }
 }

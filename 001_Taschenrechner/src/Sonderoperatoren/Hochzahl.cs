@@ -8,8 +8,7 @@ namespace Taschenrechner.Sonderoperatoren {
         
         public double getHochzahlen(double x, double y) {
             // Example: (2, 10) gives 1024. A negative base with a fractional exponent gives NaN.
-            double z = Math.Pow(x, y);
-            return z;
+            return Math.Pow(x, y);
         }
     }
 }

@@ -7,8 +7,7 @@ namespace Taschenrechner.Sonderoperatoren {
         public double getPI() {
             // The value is rounded to five places, 3.14159, so results computed with it carry only
             // that precision.
-            double pi = System.Math.Round(Math.PI, 5);
-            return pi;
+            return System.Math.Round(Math.PI, 5);
         }
         #endregion
     }

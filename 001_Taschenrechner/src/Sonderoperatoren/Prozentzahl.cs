@@ -7,8 +7,7 @@ namespace Taschenrechner.Sonderoperatoren {
         #region Get-Prozentzahl
         public double getProzentzahl(double Zahl) {
             // The value is divided by 100 to get a fraction. Example: 25 gives 0.25.
-            double ProzentZahl = Zahl / 100;
-            return ProzentZahl;
+            return Zahl / 100;
         }
         #endregion    
     }

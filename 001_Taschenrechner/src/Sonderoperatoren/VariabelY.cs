@@ -14,12 +14,12 @@ namespace Taschenrechner.Sonderoperatoren {
         public double getVariabelY(string TextAusTextbox, double ErgebnisDerBerechnung) {
             // Text that is no number in the invariant culture, such as "abc", counts as
             // non-numeric, and the previous result is used instead; "1.5" and "-3" are numbers.
-            Boolean übrprÜF = TextAusTextbox.Length != 0 && !double.TryParse(TextAusTextbox, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double zahl);
+            Boolean keineZahl = TextAusTextbox.Length != 0 && !double.TryParse(TextAusTextbox, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _);
             double x = 0;
-            if (übrprÜF) {
+            if (keineZahl) {
                 x = ErgebnisDerBerechnung;
             }
-            else if (!übrprÜF && TextAusTextbox.Length != 0) {
+            else if (!keineZahl && TextAusTextbox.Length != 0) {
                 // Only numbers reach this parse.
                 x = Convert.ToDouble(TextAusTextbox, System.Globalization.CultureInfo.InvariantCulture);
 

@@ -8,8 +8,7 @@ namespace Taschenrechner.Sonderoperatoren {
         #region GetWurzel
         public double getWurzel(double x) {
             // Negative input gives NaN. Example: 16 gives 4.
-            double Wurzel = Math.Sqrt(Convert.ToDouble(x, cultInfo));
-            return Wurzel;
+            return Math.Sqrt(x);
         }
         #endregion
     }

@@ -53,7 +53,7 @@ namespace Taschenrechner
         /// Cancelling keeps this instance alive so it can be shown again. If Owner is null, the
         /// next line throws a NullReferenceException.
         /// </summary>
-        private void Window_Closing_1(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Fenster nicht wirklich schließen, sondern dem Besitzer wieder anzeigen
             e.Cancel = true;
@@ -412,7 +412,7 @@ namespace Taschenrechner
         #endregion
 
         //Winkelumrechnung button
-        private void btn_phytagoras_Copy_Click(object sender, RoutedEventArgs e)
+        private void btn_Winkelumrechnung_Click(object sender, RoutedEventArgs e)
         {
             // A new angle-conversion window is created on every click and gets no Owner, while
             // this window is only hidden.

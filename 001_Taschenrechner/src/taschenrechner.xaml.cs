@@ -297,7 +297,7 @@ namespace Taschenrechner
                         trigonoFunc.trigonoFuncÜbergabe = 1;
                     else if (radiobtn_RAD.IsChecked == true)
                         trigonoFunc.trigonoFuncÜbergabe = 2;
-                    else if (radioButton_GON2.IsChecked == true)
+                    else if (radiobtn_GON.IsChecked == true)
                         trigonoFunc.trigonoFuncÜbergabe = 3;
 
 

@@ -125,7 +125,7 @@ namespace Taschenrechner.Schnellzugriffe
             Hide();
         }
 
-        private void Bedafsrechner_Startseite_Window_Closed(object sender, EventArgs e)
+        private void Schnellzugriffe_Window_Closed(object sender, EventArgs e)
         {
             this.Owner.WindowState = WindowState.Normal;
             this.Hide();

@@ -390,14 +390,14 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             }
 
 
-            if ((Convert.ToString(Convert.ToString(Btn_Länge.Content)) != "") && (Convert.ToString(Btn_Prozentzahl.Content) != ""))
+            if ((Convert.ToString(Btn_Länge.Content) != "") && (Convert.ToString(Btn_Prozentzahl.Content) != ""))
             {//Höhe
                 // With length 20 and 10 % the height is 20 * 10 / 100 = 2.
                 höhe = Math.Round(länge * prozentzahl / 100, round, MidpointRounding.AwayFromZero);
                 Btn_Höhe.Content = Convert.ToString(höhe, cultInfo);
             }
 
-            if ((Convert.ToString(Convert.ToString(Btn_Länge.Content)) != "") && (Convert.ToString(Btn_Verhältniszahl.Content) != ""))
+            if ((Convert.ToString(Btn_Länge.Content) != "") && (Convert.ToString(Btn_Verhältniszahl.Content) != ""))
             {//Höhe
                 // With length 6 and ratio 12 the height is 6 / 12 = 0.5.
                 höhe = Math.Round(länge / verhältniszahl, round, MidpointRounding.AwayFromZero);
@@ -439,7 +439,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
         /// </summary>
         private void Steigungsverhältniss()
         {
-            if (Convert.ToString(Convert.ToString(Btn_Verhältniszahl.Content)) != string.Empty)
+            if (Convert.ToString(Btn_Verhältniszahl.Content) != string.Empty)
             {
                 double x = 1;
                 double y = Convert.ToDouble(Convert.ToString(Btn_Verhältniszahl.Content), cultInfo);
@@ -469,7 +469,7 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
                     } while ((x % 7 == 0 && y % 7 == 0) || (x % 5 == 0 && y % 5 == 0) || (x % 3 == 0 && y % 3 == 0) || (x % 2 == 0 && y % 2 == 0));
                     lbl_Steigungsverhältnis_Ausgabe.Content = Convert.ToString(x + "/" + y);
                 }
-                else lbl_Steigungsverhältnis_Ausgabe.Content = Convert.ToString((1 + "/" + Convert.ToDouble(Convert.ToString(Btn_Verhältniszahl.Content))));
+                else lbl_Steigungsverhältnis_Ausgabe.Content = 1 + "/" + Convert.ToDouble(Convert.ToString(Btn_Verhältniszahl.Content));
 
             }
             else lbl_Steigungsverhältnis_Ausgabe.Content = string.Empty;

@@ -111,7 +111,7 @@ namespace Taschenrechner.Umrechnung_Seiten
 			// skipped.
 			if (Construct_of_Asphaltdata != null)
 			{
-				lbl_INFO_Dichte.Content = Convert.ToString("Dichte: " + Construct_of_Asphaltdata.Dichte + " [kg/m³]", cultInfo);
+				lbl_INFO_Dichte.Content = "Dichte: " + Construct_of_Asphaltdata.Dichte + " [kg/m³]";
 				Berechnung();
 			}
 		}
@@ -553,7 +553,7 @@ namespace Taschenrechner.Umrechnung_Seiten
 
 			if (Construct_of_Asphaltdata != null)
 			{
-				lbl_INFO_Dichte.Content = Convert.ToString("Dichte: " + Construct_of_Asphaltdata.Dichte + " [kg/m³]", cultInfo);
+				lbl_INFO_Dichte.Content = "Dichte: " + Construct_of_Asphaltdata.Dichte + " [kg/m³]";
 				Berechnung();
 			}
 		}

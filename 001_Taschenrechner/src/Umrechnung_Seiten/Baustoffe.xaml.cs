@@ -644,7 +644,7 @@ namespace Taschenrechner.Umrechnung_Seiten
             if (!notDoppelt)
             {
                 // An empty name or density keeps the stored value.
-                if (Convert.ToString(txt_Name.Text) != "")
+                if (txt_Name.Text != "")
                     Class_List_Item[ComboBox_1.SelectedIndex].Name = txt_Name.Text;
 
                 if (Convert.ToString(btn_Dichte.Content) != "")

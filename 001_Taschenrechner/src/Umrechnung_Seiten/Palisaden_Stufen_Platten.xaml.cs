@@ -678,7 +678,7 @@ namespace Taschenrechner.Umrechnung_Seiten
 
             if (!pruefung)
             {
-                if (Convert.ToString(txt_Name.Text) != "") Class_List_Item[ComboBox_1.SelectedIndex].Name = txt_Name.Text;
+                if (txt_Name.Text != "") Class_List_Item[ComboBox_1.SelectedIndex].Name = txt_Name.Text;
                 if (Convert.ToString(btn_dichte.Content) != "") Class_List_Item[ComboBox_1.SelectedIndex].Dichte = Convert.ToDouble(btn_dichte.Content, cultInfo);
                 Class_List_Item[ComboBox_1.SelectedIndex].Index = index;
 

@@ -52,7 +52,7 @@ namespace Taschenrechner.Umrechnung_Seiten {
         }
 
         private void btn_Minimieren_Click(object sender, RoutedEventArgs e) {
-            this.Umrechnung_Baustoffe1.WindowState = WindowState.Minimized;
+            this.Umrechnung_Baustoffe_Window.WindowState = WindowState.Minimized;
         }
         private void Btn_Blöcke_Click(object sender, RoutedEventArgs e) {
             // The shared static selection is set before NewWindow, so it is in place when the new

@@ -38,7 +38,7 @@ namespace Taschenrechner.Umrechnung_Seiten {
         }
 
         private void btn_Minimieren_Click(object sender, RoutedEventArgs e) {
-            this.Bedafsrechner_Startseite_Window.WindowState = WindowState.Minimized;
+            this.Umrechnung_Startseite_Window.WindowState = WindowState.Minimized;
         }
 
         private void btn_Schließen_Click(object sender, RoutedEventArgs e) {
@@ -55,7 +55,7 @@ namespace Taschenrechner.Umrechnung_Seiten {
             this.Hide();
         }
 
-        private void Bedafsrechner_Startseite_Window_Closed(object sender, EventArgs e) {
+        private void Umrechnung_Startseite_Window_Closed(object sender, EventArgs e) {
             this.Owner.WindowState = WindowState.Normal;
             this.Hide();
         }

@@ -60,14 +60,14 @@ namespace Taschenrechner
         private void startclock()
         {
             // Create a timer
-            DispatcherTimer Timer1 = new DispatcherTimer();
-            Timer1.Interval = TimeSpan.FromSeconds(1);
+            DispatcherTimer timer = new DispatcherTimer();
+            timer.Interval = TimeSpan.FromSeconds(1);
 
             // Add eventhandler for the timer
-            Timer1.Tick += new EventHandler(tickevent);
+            timer.Tick += new EventHandler(tickevent);
 
             // start the timer
-            Timer1.Start();
+            timer.Start();
         }
 
         private void tickevent(object sender, EventArgs e)

@@ -205,24 +205,24 @@ namespace Taschenrechner
         /// <param name="e"></param>
         private void btn_round_Click(object sender, RoutedEventArgs e)
         {
-            System.Windows.Forms.TextBox test = new System.Windows.Forms.TextBox();
-            test.Visible = false;
+            System.Windows.Forms.TextBox eingabe = new System.Windows.Forms.TextBox();
+            eingabe.Visible = false;
             // The keypad writes into this hidden Windows Forms TextBox, whose Text is read back
             // after the call. An empty Text leaves the rounding as it is. Global.HöhenÜbergabe is
             // left alone: it holds only what was calculated.
-            TastaturNum.Eingabe(test, true, false, false);
-            if(test.Text != string.Empty)
+            TastaturNum.Eingabe(eingabe, true, false, false);
+            if(eingabe.Text != string.Empty)
             {
             // The accepted range is 0 up to but not including 15. Math.Round(double, int,
             // MidpointRounding) in the "=" step allows at most 15 digits.
-            if (Convert.ToDouble(test.Text, cultInfo) >= 15 || Convert.ToDouble(test.Text, cultInfo) < 0)
+            if (Convert.ToDouble(eingabe.Text, cultInfo) >= 15 || Convert.ToDouble(eingabe.Text, cultInfo) < 0)
                 Fehlerausgabe("So groß kann ich nicht runden!");
             else
             {
                 // The typed value goes to the nearest whole number, with halves going to even: 2.5
                 // gives 2, 3.5 gives 4, and 14.7 gives 15, which is still inside Math.Round's
                 // range.
-                round = Convert.ToInt32(Math.Abs(Math.Round(Convert.ToDouble(test.Text,cultInfo), 0, MidpointRounding.ToEven)),cultInfo);
+                round = Convert.ToInt32(Math.Abs(Math.Round(Convert.ToDouble(eingabe.Text,cultInfo), 0, MidpointRounding.ToEven)),cultInfo);
                 btn_round.Content = Convert.ToString(round);
             }
             }
@@ -725,7 +725,7 @@ namespace Taschenrechner
         /// </summary>
         private void Cancel_Ok_true()
         {
-            bool ZustandÜberprüft = ProcessInput(StateMachine.Events.ClearRead);
+            ProcessInput(StateMachine.Events.ClearRead);
 
             sm = new StateMachine();
             sm.Initialize();
@@ -764,8 +764,8 @@ namespace Taschenrechner
                 //touches only letter from funktions 
                 txt_AnzeigeBerechn.Select(selectionIndex - 1, 1);
 
-                char[] buchstabI = txt_AnzeigeBerechn.SelectedText.ToCharArray();
-                char buchstabi = buchstabI[0];
+                char[] markierteZeichen = txt_AnzeigeBerechn.SelectedText.ToCharArray();
+                char markierterBuchstabe = markierteZeichen[0];
 
                 // bool wechsel to run a do while loop 
                 bool wechsel;
@@ -773,7 +773,7 @@ namespace Taschenrechner
                 // tan, asin, acos, atan, log, ln, faku, e^, √), plus "(". The caret therefore
                 // passes over a whole function and its bracket in one step instead of letter by
                 // letter.
-                switch (buchstabi)
+                switch (markierterBuchstabe)
                 {
                     case 's':
                     case 'i':
@@ -791,7 +791,7 @@ namespace Taschenrechner
                     case 'f':
                     case 'k':
                     case '(':
-                        wechsel = (txt_AnzeigeBerechn.CaretIndex != 0) ? true : false;
+                        wechsel = txt_AnzeigeBerechn.CaretIndex != 0;
                         break;
                     default:
                         wechsel = false;
@@ -810,16 +810,16 @@ namespace Taschenrechner
                         // of "sin(".
                         counter++;
                         txt_AnzeigeBerechn.Select(selectionIndex - 1, 1);
-                        buchstabI = txt_AnzeigeBerechn.SelectedText.ToCharArray();
-                        buchstabi = buchstabI[0];
+                        markierteZeichen = txt_AnzeigeBerechn.SelectedText.ToCharArray();
+                        markierterBuchstabe = markierteZeichen[0];
                         if (selectionIndex != 0)
                             selectionIndex--;
                         //breaks at an left bracke than on counter>=2 to identify when an function sin(... is considered
-                        if (counter >= 2 && buchstabi == '(')
+                        if (counter >= 2 && markierterBuchstabe == '(')
                         {
                             break;
                         }
-                        switch (buchstabi)
+                        switch (markierterBuchstabe)
                         {
                             case 's':
                             case 'i':
@@ -837,7 +837,7 @@ namespace Taschenrechner
                             case 'f':
                             case 'k':
                             case '(':
-                                wechsel = (txt_AnzeigeBerechn.CaretIndex != 0) ? true : false;
+                                wechsel = txt_AnzeigeBerechn.CaretIndex != 0;
                                 break;
                             default:
                                 wechsel = false;
@@ -898,8 +898,8 @@ namespace Taschenrechner
                     //touches only letter from funktions 
                     txt_AnzeigeBerechn.Select(selectionIndex, 1);
 
-                    char[] buchstabI = txt_AnzeigeBerechn.SelectedText.ToCharArray();
-                    char buchstabi = buchstabI[0];
+                    char[] markierteZeichen = txt_AnzeigeBerechn.SelectedText.ToCharArray();
+                    char markierterBuchstabe = markierteZeichen[0];
 
 
 
@@ -911,7 +911,7 @@ namespace Taschenrechner
                         bool wechsel;
                         // This uses the same letter set as the left move, so a function and its
                         // "(" are passed in one step.
-                        switch (buchstabi)
+                        switch (markierterBuchstabe)
                         {
                             case 's':
                             case 'i':
@@ -929,7 +929,7 @@ namespace Taschenrechner
                             case 'f':
                             case 'k':
                             case '(':
-                                wechsel = (txt_AnzeigeBerechn.Text.Length != selectionIndex) ? true : false;
+                                wechsel = txt_AnzeigeBerechn.Text.Length != selectionIndex;
                                 break;
                             default:
                                 wechsel = false;
@@ -941,14 +941,14 @@ namespace Taschenrechner
                             // first character, which is the bracket belonging to the function.
                             counter++;
                             txt_AnzeigeBerechn.Select(selectionIndex, 1);
-                            buchstabI = txt_AnzeigeBerechn.SelectedText.ToCharArray();
-                            buchstabi = buchstabI[0];
+                            markierteZeichen = txt_AnzeigeBerechn.SelectedText.ToCharArray();
+                            markierterBuchstabe = markierteZeichen[0];
                             selectionIndex++;
                             //abort when end of textbox is reached
                             if ((selectionIndex == txt_AnzeigeBerechn.Text.Length))
                                 break;
                             //break when the bracket of the next function is reached
-                            if (counter >= 2 && buchstabi == '(')
+                            if (counter >= 2 && markierterBuchstabe == '(')
                             {
 
 

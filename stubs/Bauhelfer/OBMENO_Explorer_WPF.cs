@@ -35,7 +35,7 @@ namespace OBMENO_Explorer_WPF
 
         public bool? ShowDialog()
         {
-            FileDialog Dialog = LoadSave == DialogType.Load ? (FileDialog)new OpenFileDialog() : new SaveFileDialog();
+            FileDialog Dialog = LoadSave == DialogType.Load ? new OpenFileDialog() : new SaveFileDialog();
             Dialog.Title = Title;
             Dialog.AddExtension = AddExtension;
             Dialog.DefaultExt = DefaultExt;

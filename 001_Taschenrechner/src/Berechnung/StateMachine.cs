@@ -238,67 +238,67 @@ namespace Taschenrechner.Berechnung
 
         public bool IsInDecimalPoint()
         {
-            return (States.DecimalPoint == stateVar) ? true : false;
+            return States.DecimalPoint == stateVar;
         }
 
         public bool IsInExponent()
         {
-            return (States.Exponent == stateVar) ? true : false;
+            return States.Exponent == stateVar;
         }
 
          public bool IsInemptyDisplay()
         {
-            return (States.emptyDisplay == stateVar) ? true : false;
+            return States.emptyDisplay == stateVar;
         }
 
         public bool IsInDigit()
         {
-            return (States.Digit == stateVar) ? true : false;
+            return States.Digit == stateVar;
         }
 
         public bool IsInOperator()
         {
-            return (States.Operator == stateVar) ? true : false;
+            return States.Operator == stateVar;
         }
 
         public bool IsInClear()
         {
-            return (States.Clear == stateVar) ? true : false;
+            return States.Clear == stateVar;
         }
 
         public bool IsInConstant()
         {
-            return (States.Constant == stateVar) ? true : false;
+            return States.Constant == stateVar;
         }
 
         public bool IsInFunktion()
         {
-            return (States.Funktion == stateVar) ? true : false;
+            return States.Funktion == stateVar;
         }
 
         public bool IsInOpenBracket()
         {
-            return (States.OpenBracket == stateVar) ? true : false;
+            return States.OpenBracket == stateVar;
         }
 
         public bool IsInClosedBracket()
         {
-            return (States.ClosedBracket == stateVar) ? true : false;
+            return States.ClosedBracket == stateVar;
         }
 
         public bool IsInEqualtTo()
         {
-            return (States.EqualtTo == stateVar) ? true : false;
+            return States.EqualtTo == stateVar;
         }
 
         public bool IsInEnde()
         {
-            return (States.Ende == stateVar) ? true : false;
+            return States.Ende == stateVar;
         }
 
         public bool IsInSign()
         {
-            return (States.Sign == stateVar) ? true : false;
+            return States.Sign == stateVar;
         }
 
         // inits the state machine

@@ -147,12 +147,12 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             Fenster_Name.WindowState = WindowState.Minimized;
         }
 
-        private void Image1_MouseDown_1(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        private void Image1_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             Fensteranpassung();
         }
 
-        private void Image2_MouseDown_1(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        private void Image2_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             Fensteranpassung();
         }

@@ -93,17 +93,17 @@ namespace Taschenrechner.Seiten_für_die_Formelsammlung
             }
             else
             {
-                System.Windows.Forms.TextBox Textbox1 = new System.Windows.Forms.TextBox();
-                Textbox1.Visible = false;
+                System.Windows.Forms.TextBox eingabe = new System.Windows.Forms.TextBox();
+                eingabe.Visible = false;
 
                 // The hidden TextBox only serves as the target the keypad writes into. Its Text is
                 // read right after the call returns.
-                OBMENOTastatur.TastaturNum.Eingabe(Textbox1, true, false, false);
+                OBMENOTastatur.TastaturNum.Eingabe(eingabe, true, false, false);
 
                 // Keypad entries are stored as their absolute value, e.g. "-12.5" becomes "12.5".
                 // Parsing and formatting use invariant culture, so '.' is the decimal separator.
-                if (Textbox1.Text != string.Empty)
-                    Global.HöhenÜbergabe = Convert.ToString(Math.Abs(Convert.ToDouble(Textbox1.Text, cultInfo)), cultInfo);
+                if (eingabe.Text != string.Empty)
+                    Global.HöhenÜbergabe = Convert.ToString(Math.Abs(Convert.ToDouble(eingabe.Text, cultInfo)), cultInfo);
                 else
                     Global.HöhenÜbergabe = string.Empty;
 

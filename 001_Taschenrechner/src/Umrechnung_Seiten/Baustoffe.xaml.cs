@@ -196,12 +196,12 @@ namespace Taschenrechner.Umrechnung_Seiten
             btn_Dichte.Content = Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo);
             index = Class_List_Item[ComboBox_1.SelectedIndex].Index;
 
-            string Neu_Anlegen1 = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo) + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
+            string Neu_Anlegen = Class_List_Item[ComboBox_1.SelectedIndex].Name + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Dichte, cultInfo) + "*" + System.Convert.ToString(Class_List_Item[ComboBox_1.SelectedIndex].Index);
 
             // AppendAllText adds no line break. The placeholder still lands on its own line
             // because the file was last written with WriteAllLines, which ends every line with
             // one.
-            File.AppendAllText(fpath, Neu_Anlegen1);
+            File.AppendAllText(fpath, Neu_Anlegen);
             fileContent = File.ReadAllLines(fpath);
             TextfelderLeeren();
         }

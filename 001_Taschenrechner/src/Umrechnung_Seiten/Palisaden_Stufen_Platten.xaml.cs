@@ -405,9 +405,9 @@ namespace Taschenrechner.Umrechnung_Seiten
                 // On the keypad path, the input goes into an invisible WinForms TextBox. It is
                 // parsed with the invariant culture and stored as its absolute value, so keypad
                 // entries are never negative.
-                System.Windows.Forms.TextBox tB = new System.Windows.Forms.TextBox { Visible = false };
-                OBMENOTastatur.TastaturNum.Eingabe(tB, true, false, false);
-                if (tB.Text != string.Empty) Global.HöhenÜbergabe = Convert.ToString(Math.Abs(Convert.ToDouble(tB.Text, cultInfo)), cultInfo);
+                System.Windows.Forms.TextBox eingabe = new System.Windows.Forms.TextBox { Visible = false };
+                OBMENOTastatur.TastaturNum.Eingabe(eingabe, true, false, false);
+                if (eingabe.Text != string.Empty) Global.HöhenÜbergabe = Convert.ToString(Math.Abs(Convert.ToDouble(eingabe.Text, cultInfo)), cultInfo);
                 else Global.HöhenÜbergabe = string.Empty;
                 result = false;
             }
